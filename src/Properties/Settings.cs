@@ -1,0 +1,4 @@
+namespace SimpleSerial.Properties {
+    internal sealed partial class Settings : global::System.Configuration.ApplicationSettingsBase {
+    }
+}
