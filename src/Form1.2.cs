@@ -424,7 +424,7 @@ namespace SimpleSerial
                 else { break; }
             }
             Console.WriteLine("waiting for task...");
-            while (MeasTimerAsync().IsCompleted == false)
+            while (taskRunning == true)
             {
                 Thread.Sleep(100);
                 Console.WriteLine("waiting for task...");
@@ -458,7 +458,7 @@ namespace SimpleSerial
             aliveCounter = 0;
 
             Thread.Sleep(500);
-            while (MeasTimerAsync().IsCompleted == false)
+            while (taskRunning == true)
             {
                 Thread.Sleep(100);
                 if (timerSW++ > 50)
@@ -565,23 +565,13 @@ namespace SimpleSerial
                 Console.WriteLine("error: " + tPartsC[0] + " - " + inVersion);
                 return false;
             }
-            // Each part is compared on its own, not as one ordered version number. Example: device
-            // 6.0.0 against "5.1.0" gives false, because 1 > 0. With "5.0.0" the sub-parts are
-            // zero, so for non-negative sub-parts the result turns on the major number alone.
-            if (V1 <= SWversion)
-            {
-                if (V2A <= SWversionSubVersion_A)
-                {
-                    if (V2B <= SWversionSubVersion_B)
-                    {
-                        return true;
-
-                    }
-                    else return false;
-                }
-                else return false;
-            }
-            else return false;
+            // The parts are compared in order, as one version number: true when the device's
+            // version is not below inVersion. Example: device 6.0.0 against "5.1.0" gives true.
+            if (V1 != SWversion)
+                return V1 < SWversion;
+            if (V2A != SWversionSubVersion_A)
+                return V2A < SWversionSubVersion_A;
+            return V2B <= SWversionSubVersion_B;
         }
 
         private bool CheckAutoDetect()

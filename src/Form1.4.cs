@@ -149,7 +149,9 @@ namespace SimpleSerial
             // mixed up.
             if (tempString1.Contains("3"))
             {
+                cunittype.Text = "TEMP";
                 unitType = 4;
+                unitData.unittype = cunittype.Text;
                 return;
             }
             if (tempString1.Contains("4"))
@@ -227,7 +229,9 @@ namespace SimpleSerial
             }
             if (tempString1.Contains("3"))
             {
+                cunittype.Text = "TEMP";
                 unitType = 4;
+                unitData.unittype = cunittype.Text;
                 return;
             }
             if (tempString1.Contains("4"))

@@ -980,9 +980,7 @@ namespace SimpleSerial
             {
                 if (String.Compare(tb_tc.Text, unitData.tc, false) != 0)
                 {
-                    // The trailing "\r" is removed again by SendParameterUpdate before the
-                    // read-back comparison.
-                    SendParameterUpdate("tc", tb_tc.Text + "\r");
+                    SendParameterUpdate("tc", tb_tc.Text);
                     change_tc = true;
                 }
                 progress_readbuffer.Value -= 1;
@@ -1413,8 +1411,10 @@ namespace SimpleSerial
 
             if (String.Compare(FMULAB_TEMP_COMP.Text, unitData.FMULAB_TEMP_COMP, false) != 0)
             {
-                // The compensation temperature is written under the device name "temp".
+                // The compensation temperature is written under the device name "temp", so its
+                // read-back lands in unitData.temp and is copied to the field the form shows.
                 SendParameterUpdate("temp", FMULAB_TEMP_COMP.Text);
+                unitData.FMULAB_TEMP_COMP = unitData.temp;
                 changeTempOffset = true;
             }
             progress_readbuffer.Value -= 1;

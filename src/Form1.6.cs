@@ -83,8 +83,14 @@ namespace SimpleSerial
                 unitData.warGmin = AddDecPoint(unitData.warGmin, decpoint_width);
                 unitData.errGmax = AddDecPoint(unitData.errGmax, decpoint_width);
                 unitData.errGmin = AddDecPoint(unitData.errGmin, decpoint_width);
-                unitData.warGmin = "-" + unitData.warGmin;
-                unitData.errGmin = "-" + unitData.errGmin;
+                if (unitData.warGmin.IndexOf("-") != 0)
+                {
+                    unitData.warGmin = "-" + unitData.warGmin;
+                }
+                if (unitData.errGmin.IndexOf("-") != 0)
+                {
+                    unitData.errGmin = "-" + unitData.errGmin;
+                }
                 // On type 3, grad_akt always shows three decimals and offset_akt one, whatever the
                 // subtype.
                 unitData.grad_akt = AddDecPoint(unitData.grad_akt, 3);

@@ -124,6 +124,12 @@ namespace SimpleSerial
                 isSending = true;
                 progress_readbuffer.Value--;
             }
+            if (String.Compare(maskedTextBox20.Text, FLPData._20) != 0)
+            {
+                SendCmd("ps flpset 20 " + maskedTextBox20.Text);
+                isSending = true;
+                progress_readbuffer.Value--;
+            }
             if (String.Compare(maskedTextBox21.Text, FLPData._21) != 0)
             {
                 SendCmd("ps flpset 21 " + maskedTextBox21.Text);

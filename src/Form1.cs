@@ -12,7 +12,7 @@ namespace SimpleSerial
         //################################################
         // version des FMUconfigurator
         //################################################
-        const string version = "Version: 7.4    "; // trailing spaces due to little bug in toolstrip stuff ;-)
+        internal const string version = "Version: 7.4    "; // trailing spaces due to little bug in toolstrip stuff ;-)
         //################################################
         //
         //################################################
@@ -92,8 +92,8 @@ namespace SimpleSerial
 
         /// <summary>
         /// Value type: assigning or passing a Unit_info copies every field (19 doubles, 8 ints and
-        /// one string reference, roughly 190 bytes in a 64-bit process), so changes made to a copy
-        /// never reach unitData. Until filled, every number reads 0 and SerialNumber is null.
+        /// 83 string references, roughly 850 bytes in a 64-bit process), so changes made to a copy
+        /// never reach unitData. Until filled, every number reads 0 and every string is null.
         /// </summary>
         struct Unit_info
         {
@@ -126,6 +126,16 @@ namespace SimpleSerial
             public double pwrUpRepeatCntVal;
             
             public int eepCsum;
+            public string serial, sw_version, unittype, language, usrtxt, displayintensity, lastWKD;
+            public string cal1, cal2, cal1_orp, cal2_orp, temp, tc, spup, splow, hyst, respdelay;
+            public string grad_akt, offset_akt, grad_akt_orp, offset_akt_orp, ib, ie, i_fct, manuelWarnung, WarningCurrentIndicator;
+            public string swLogic, swIndicator, opModeStore, ServiceTimer, ServiceTimerTime, SAActionEnable, SAEndAction, SATime;
+            public string btpin, btname, btmac, bt_pwr, lan_ip, lan_gw, lan_nmask;
+            public string warGmax, warGmin, warOmax, warOmin, errGmax, errGmin, errOmax, errOmin;
+            public string warGmaxP, warGminP, warOmaxP, warOminP, errGmaxP, errGminP, errOmaxP, errOminP;
+            public string warGmaxR, warGminR, warOmaxR, warOminR, errGmaxR, errGminR, errOmaxR, errOminR;
+            public string IO_Toffset, IO_TLVL, IO_TLVLhyst, IO_TLVLdir, IO_Tcomp, IO_Ttyp, IO_TAL, IO_TONOFF, IO_din, cB_TempKomp, cB_TempTyp;
+            public string meas_A, meas_B, meas_C, FMULAB_TEMP_UNIT, FMULAB_TEMP_COMP, FMULAB_TEMP;
         }
         /// <summary>
         /// Declared as a field so members can be written in place, as in unitData.SN = ...; if this
@@ -184,9 +194,11 @@ namespace SimpleSerial
             public double ph_slp_1_00;
             public double ph_cal_zero_0_00;
             public double ph_cal_zero_1_00;
+            public string _0, _1, _2, _3, _4, _5, _6, _7, _8;
+            public string _12, _13, _14, _15, _16, _17, _18, _19, _20, _21, _22, _23, _24, _25, _26, _27, _28;
         }
         /// <summary>
-        /// Same value-type rules as unitData. All members start at 0, and 0 can also be a real
+        /// Same value-type rules as unitData. All numeric members start at 0, and 0 can also be a real
         /// calibration or limit value, so a zero here does not show whether data was ever loaded.
         /// </summary>
         Flp_info FLPData;

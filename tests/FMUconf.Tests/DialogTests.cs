@@ -1,0 +1,59 @@
+using System.Windows.Forms;
+using SimpleSerial;
+using Xunit;
+
+namespace FMUconf.Tests
+{
+    public class DialogTests
+    {
+        [Fact]
+        public void J29_AboutOpensFormInfo()
+        {
+            Form1 form = Ui.Show<Form1>();
+            try
+            {
+                Ui.Click(form, "aboutToolStripMenuItem_Click");
+                Form info = Ui.OpenForm("FormInfo");
+                Assert.NotNull(info);
+                Ui.Close(info);
+            }
+            finally
+            {
+                Ui.Close(form);
+            }
+        }
+
+        [Fact]
+        public void J11_SetToDefaultRestoresTheUnitOnlyOnYes()
+        {
+            using (var device = new Device("--mode MAN"))
+            {
+                Form1 form = Ui.Show<Form1>();
+                try
+                {
+                    Control usrtxt = Ui.Get<Control>(form, "usrtxt");
+                    Ui.Run(() => Ui.Get<ComboBox>(form, "cbPort").Text = device.Link);
+                    Ui.Click(form, "ComConnect_Click");
+                    Assert.Equal("Tank_1", Ui.Run(() => usrtxt.Text));
+                    Ui.Run(() => usrtxt.Text = "CHANGED");
+                    Ui.Click(form, "ButtonUpload_Click");
+                    Assert.Contains("ps usrtxt CHANGED", device.Received);
+
+                    Ui.Answer("buttonNo");
+                    Ui.Click(form, "BTsetToDefault_Click");
+                    Assert.DoesNotContain("ps default", device.Received);
+                    Assert.Equal("CHANGED", Ui.Run(() => usrtxt.Text));
+
+                    Ui.Answer("buttonYes");
+                    Ui.Click(form, "BTsetToDefault_Click");
+                    Assert.Contains("ps default", device.Received);
+                    Assert.Equal("Tank_1", Ui.Run(() => usrtxt.Text));
+                }
+                finally
+                {
+                    Ui.Close(form);
+                }
+            }
+        }
+    }
+}
