@@ -254,7 +254,7 @@ namespace SimpleSerial
         bool chart2Autoscale = true;
         bool chart3Autoscale = true;
         bool blockCharArraysForChange = false;
-        bool syntaxSwitch = true;
+        bool syntaxSwitch = false;
         bool unitK_State_running = false;
         /// <summary>
         /// 0 is also a valid temperature reading, so this start value cannot by itself tell a value
