@@ -435,6 +435,7 @@ namespace SimpleSerial
                 }
             }
             stopTimerTask();
+            stopChart_Click(null, null);
             // Syntax is switched off while the port is still open; the close comes at the very
             // end.
             HandleSyntaxSwitch(0);

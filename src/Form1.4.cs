@@ -1062,9 +1062,9 @@ namespace SimpleSerial
 
                 unitTemperatur = double.Parse(tempString);
             }
-            catch (TimeoutException)
+            catch (Exception)
             {
-                // A timeout leaves the temperature at 0.
+                // A timeout or a reply that is no number ("error", "") leaves the temperature at 0.
                 unitTemperatur = 0;
                 taskRunning = false;
                 unitTemperatur_running = false;

@@ -383,10 +383,10 @@ namespace SimpleSerial
                 Graph1ValueMin = 1500;
                 YAxisMin1.Text = Convert.ToString(Graph1ValueMin);
             }
-            // Only the min text box is corrected here, to max-1: a max of 100 with a min of 200
-            // shows 99. The field takes that value the next time the boxes are parsed.
+            // The minimum is corrected to max-1: a max of 100 with a min of 200 shows 99.
             if (Graph1ValueMin >= Graph1ValueMax)
             {
+                Graph1ValueMin = Graph1ValueMax - 1;
                 YAxisMin1.Text = Convert.ToString(Graph1ValueMax - 1);
             }
         }
@@ -406,6 +406,7 @@ namespace SimpleSerial
             }
             if (Graph2ValueMin >= Graph2ValueMax)
             {
+                Graph2ValueMin = Graph2ValueMax - 1;
                 YAxisMin2.Text = Convert.ToString(Graph2ValueMax - 1);
             }
         }
@@ -425,6 +426,7 @@ namespace SimpleSerial
             }
             if (Graph3ValueMin >= Graph3ValueMax)
             {
+                Graph3ValueMin = Graph3ValueMax - 1;
                 YAxisMin3.Text = Convert.ToString(Graph3ValueMax - 1);
             }
         }
@@ -1044,7 +1046,7 @@ namespace SimpleSerial
                         {
                             meas_A_Value_temp = AddDecPoint(meas_A_Value, 2);
                         }
-                        else if (meas_A_Einheit.Contains("°C") == true)
+                        else if (meas_A_Einheit.Contains(GetTemperaturUnit()) == true)
                         {
                             meas_A_Value_temp = AddDecPoint(meas_A_Value, 1);
                         }
@@ -1056,7 +1058,7 @@ namespace SimpleSerial
                         {
                             meas_B_Value_temp = AddDecPoint(meas_B_Value, 2);
                         }
-                        else if (meas_B_Einheit.Contains("°C") == true)
+                        else if (meas_B_Einheit.Contains(GetTemperaturUnit()) == true)
                         {
                             meas_B_Value_temp = AddDecPoint(meas_B_Value, 1);
                         }
@@ -1068,7 +1070,7 @@ namespace SimpleSerial
                         {
                             meas_C_Value_temp = AddDecPoint(meas_C_Value, 2);
                         }
-                        else if (meas_C_Einheit.Contains("°C") == true)
+                        else if (meas_C_Einheit.Contains(GetTemperaturUnit()) == true)
                         {
                             meas_C_Value_temp = AddDecPoint(meas_C_Value, 1);
                         }

@@ -156,6 +156,8 @@ namespace SimpleSerial
             {
                 LogArray24h[i] = 0;
             }
+            minValue24h = 20;
+            maxValue24h = 0;
             //clear series
             chart_24hLog.Series["Series1"].Points.Clear();
 
