@@ -490,6 +490,7 @@ namespace SimpleSerial
 			opModeStore.Visible = false;
 
             cunittype.Text = "FMU_LAB";
+            unitData.unittype = cunittype.Text;
             cunittype.Enabled = false;
 
             FMULAB_warPH.Visible = true;

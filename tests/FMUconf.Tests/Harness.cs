@@ -145,7 +145,8 @@ namespace FMUconf.Tests
 
         /// <summary>
         /// Queues answers for the next modal dialogs, in order: a DialogResult closes the dialog with it,
-        /// a string clicks the button with that Name or Text. Without a queued answer a dialog gets OK.
+        /// a string clicks the button with that Name or Text, an Action&lt;Form&gt; is called with the dialog.
+        /// Without a queued answer a dialog gets OK.
         /// </summary>
         public static void Answer(params object[] next)
         {
@@ -173,6 +174,10 @@ namespace FMUconf.Tests
                 {
                     form.DialogResult = (DialogResult)answer;
                 }
+                else if (answer is Action<Form>)
+                {
+                    ((Action<Form>)answer)(form);
+                }
                 else
                 {
                     Descendants(form).OfType<Button>().First(b => b.Name == (string)answer || b.Text == (string)answer).PerformClick();
@@ -180,7 +185,7 @@ namespace FMUconf.Tests
             }
         }
 
-        static IEnumerable<Control> Descendants(Control parent)
+        public static IEnumerable<Control> Descendants(Control parent)
         {
             foreach (Control child in parent.Controls)
             {

@@ -1,0 +1,217 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using SimpleSerial;
+using Xunit;
+
+namespace FMUconf.Tests
+{
+    public class ConfigurationTests
+    {
+        static Form1 Connect(Device device)
+        {
+            Form1 form = Ui.Show<Form1>();
+            Ui.Run(() => Ui.Get<ComboBox>(form, "cbPort").Text = device.Link);
+            Ui.Click(form, "ComConnect_Click");
+            return form;
+        }
+
+        static string Text(Form1 form, string field)
+        {
+            Control control = Ui.Get<Control>(form, field);
+            return Ui.Run(() => control.Text);
+        }
+
+        static void Enter(Form1 form, string field, string text)
+        {
+            Control control = Ui.Get<Control>(form, field);
+            Ui.Run(() => control.Text = text);
+        }
+
+        static string Pages(Form1 form)
+        {
+            TabControl tabs = Ui.Get<TabControl>(form, "tabControl1");
+            return Ui.Run(() => string.Join(",", tabs.TabPages.Cast<TabPage>().Select(page => page.Name)));
+        }
+
+        /// <summary>Answers a Mono file dialog: types the path into its file name box and presses the button.</summary>
+        static Action<Form> FileDialog(string path, string button)
+        {
+            return dialog =>
+            {
+                Ui.Descendants(dialog).OfType<ComboBox>().Last(box => box.GetType() == typeof(ComboBox) && !box.Text.Contains("(*.")).Text = path;
+                Ui.Descendants(dialog).OfType<Button>().First(b => b.Text == button).PerformClick();
+            };
+        }
+
+        static void AssertNoErrors()
+        {
+            Assert.DoesNotContain(Ui.Messages, message => message.StartsWith("exception") || message.Contains("Communication error"));
+        }
+
+        [Theory]
+        [InlineData("--typ 1 --adapter 1", "tabPage10,tabPage2,tabPage3,tabPage1,tabPage4,tabPage11,tabPage6", "Debug User", "cunittype=pH;tb_cal1=7,00;tb_grad_akt=98,50")]
+        [InlineData("--typ 2 --adapter 4 --option CO --fw 6.1.0", "tabPage10,tabPage2,tabPage3,tabPage1,tabPage11,tabPage6", "OEM User", "cunittype=Redox;StromFkt=4-20;mB_SATime=30")]
+        [InlineData("--typ 4 --subtyp 2 --adapter 2 --option IO", "tabPage10,tabPage2,tabPage3,tabPage11,tabPage6,tabPage9", "Config User", "cunittype=LF-2;tb_tc=2,0;IO_din=Low active")]
+        [InlineData("--typ 3 --adapter 10 --option IP --bt on", "tabPage10,tabPage2,tabPage3,tabPage11,tabPage6,tabPage9", "Bluetooth user", "cunittype=TEMP;tb_spup=60,0;tb_lan_ip=192.168.1.10;tb_btname=Unit_BT")]
+        public void J6_DownloadFillsTheFormAndThePagesOfTheAccessLevel(string arguments, string pages, string level, string fields)
+        {
+            using (var device = new Device(arguments))
+            {
+                Form1 form = Connect(device);
+                try
+                {
+                    string[][] expected = fields.Split(';').Select(field => field.Split('=')).ToArray();
+                    foreach (string[] field in expected)
+                    {
+                        Enter(form, field[0], "");
+                    }
+                    Ui.Click(form, "B_download_Click");
+                    Assert.Equal(pages, Pages(form));
+                    Assert.Equal(level, Ui.Run(() => Ui.Get<ToolStripItem>(form, "toolStripStatusLabel_adaptertype").Text));
+                    foreach (string[] field in expected)
+                    {
+                        Assert.Equal(field[0] + "=" + field[1], field[0] + "=" + Text(form, field[0]));
+                    }
+                    AssertNoErrors();
+                }
+                finally
+                {
+                    Ui.Close(form);
+                }
+            }
+        }
+
+        [Fact]
+        public void J7_FmuLabDownloadFillsTheLabPagesAndUploadsItsFields()
+        {
+            using (var device = new Device("--typid 3B --adapter 1"))
+            {
+                Form1 form = Connect(device);
+                try
+                {
+                    Enter(form, "FMULAB_CAL1_PH", "");
+                    Ui.Click(form, "B_download_Click");
+                    Assert.Equal("tabPage8,tabPage7,tabPage3,tabPage4,tabPage6", Pages(form));
+                    Assert.Equal("FMU_LAB", Text(form, "cunittype"));
+                    Assert.Equal("7,00", Text(form, "FMULAB_CAL1_PH"));
+                    Assert.Equal("470", Text(form, "FMULAB_CAL1_ORP"));
+                    Assert.Equal("105,00", Text(form, "FMULAB_GEMaxP"));
+                    Assert.Equal("ORP", Text(form, "cB_measB"));
+                    Assert.Equal("AUTO", Text(form, "cB_TempKomp"));
+                    Assert.Equal("25,0", Text(form, "FMULAB_TEMP_COMP"));
+                    Assert.Equal("24.03.15", Text(form, "mb_last_WKD"));
+
+                    Enter(form, "cB_measB", "TEMP");
+                    Enter(form, "FMULAB_TEMP", "1,5");
+                    Enter(form, "FMULAB_TEMP_COMP", "30,0");
+                    Ui.Click(form, "ButtonUpload_Click");
+                    Assert.Contains("ps temp 300", device.Received);
+                    Assert.Contains("ps TOSET 15", device.Received);
+                    Assert.Contains(device.Received, line => line.StartsWith("ps MSRC_B"));
+                    Assert.Equal("TEMP", Text(form, "cB_measB"));
+                    Assert.Equal("1,5", Text(form, "FMULAB_TEMP"));
+                    Assert.Equal("30,0", Text(form, "FMULAB_TEMP_COMP"));
+                    AssertNoErrors();
+                }
+                finally
+                {
+                    Ui.Close(form);
+                }
+            }
+        }
+
+        [Fact]
+        public void J8_UploadSendsChangedFieldsResetsForLanguageAndRefusesMistakes()
+        {
+            using (var device = new Device("--typ 4 --option IP"))
+            {
+                Form1 form = Connect(device);
+                try
+                {
+                    Enter(form, "tb_spup", "120");
+                    Enter(form, "tb_splow", "40");
+                    Enter(form, "tb_tc", "2,5");
+                    Enter(form, "swLogic", "PASSIVE");
+                    Enter(form, "tb_lan_ip", "192.168.1.20");
+                    Enter(form, "tb_respdelay", "99");
+                    ComboBox language = Ui.Get<ComboBox>(form, "tb_language");
+                    Ui.Run(() => language.SelectedItem = "German");
+                    Ui.Click(form, "ButtonUpload_Click");
+                    string[] received = device.Received;
+                    Assert.Contains("ps spup 1200", received);
+                    Assert.Contains("ps splow 400", received);
+                    Assert.Contains("ps tc 25", received);
+                    Assert.Contains("ps lanip 192 168 1 20", received);
+                    Assert.Contains("ps lang 1", received);
+                    Assert.Contains("xx", received);
+                    Assert.DoesNotContain(received, line => line.StartsWith("ps respdelay"));
+                    Assert.Equal("120,0", Text(form, "tb_spup"));
+                    Assert.Equal("2,5", Text(form, "tb_tc"));
+                    Assert.Equal("PASSIVE", Text(form, "swLogic"));
+                    Assert.Equal("192.168.1.20", Text(form, "tb_lan_ip"));
+                    Assert.Equal("5", Text(form, "tb_respdelay"));
+                    Assert.Equal("German", Text(form, "tb_language"));
+                    Assert.Equal("-90", Text(form, "boxWarSteigungMin"));
+                    AssertNoErrors();
+
+                    Enter(form, "tb_hyst", "2");
+                    int count = Ui.Messages.Count;
+                    Ui.Run(() =>
+                    {
+                        Ui.Set(form, "unitOpMode", 1);
+                        Ui.Click(form, "ButtonUpload_Click");
+                    });
+                    Assert.Equal("FMU operation mode must be MANUEL Mode.", Ui.Messages.Skip(count).Single());
+                    Assert.DoesNotContain(device.Received, line => line.StartsWith("ps sphyst"));
+                }
+                finally
+                {
+                    Ui.Close(form);
+                }
+            }
+        }
+
+        [Fact]
+        public void J9_J10_SavedConfigurationOpensIntoTheFormAndUploads()
+        {
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".cnf");
+            using (var device = new Device("--option IP"))
+            {
+                Form1 form = Connect(device);
+                try
+                {
+                    Ui.Answer(FileDialog(path, "Save"));
+                    Ui.Click(form, "SaveConfigAsToolStripMenuItem_Click");
+                    string[] lines = File.ReadAllLines(path);
+                    Assert.Contains("serial :2403150042", lines);
+                    Assert.Contains("unittype :pH", lines);
+                    Assert.Contains("spup :7,50", lines);
+                    Assert.Contains("swlogic :ACTIVE", lines);
+                    Assert.Contains("lan_ip :192.168.1.10", lines);
+                    Assert.Equal("END :", lines.Last());
+
+                    File.WriteAllLines(path, lines.Select(line => line.Replace("spup :7,50", "spup :7,20").Replace("swlogic :ACTIVE", "swlogic :PASSIVE")));
+                    Ui.Set(form, "downloadHappened", false);
+                    Ui.Answer(FileDialog(path, "Open"));
+                    Ui.Click(form, "OpenConfigurationToolStripMenuItem_Click");
+                    Assert.Equal("7,20", Text(form, "tb_spup"));
+                    Assert.Equal("PASSIVE", Text(form, "swLogic"));
+                    Assert.Equal("192.168.1.10", Text(form, "tb_lan_ip"));
+
+                    Ui.Click(form, "ButtonUpload_Click");
+                    Assert.Contains("ps spup 720", device.Received);
+                    Assert.Contains("ps swlogic PASSIVE", device.Received);
+                    Assert.Equal("7,20", Text(form, "tb_spup"));
+                    AssertNoErrors();
+                }
+                finally
+                {
+                    Ui.Close(form);
+                    File.Delete(path);
+                }
+            }
+        }
+    }
+}
