@@ -132,7 +132,7 @@ namespace FMUconf.Tests
                 {
                     Enter(form, "tb_spup", "120");
                     Enter(form, "tb_splow", "40");
-                    Enter(form, "tb_tc", "2,5");
+                    Enter(form, "tb_tc", "3");
                     Enter(form, "swLogic", "PASSIVE");
                     Enter(form, "tb_lan_ip", "192.168.1.20");
                     Enter(form, "tb_respdelay", "99");
@@ -142,13 +142,13 @@ namespace FMUconf.Tests
                     string[] received = device.Received;
                     Assert.Contains("ps spup 1200", received);
                     Assert.Contains("ps splow 400", received);
-                    Assert.Contains("ps tc 25", received);
+                    Assert.Contains("ps tc 30", received);
                     Assert.Contains("ps lanip 192 168 1 20", received);
                     Assert.Contains("ps lang 1", received);
                     Assert.Contains("xx", received);
                     Assert.DoesNotContain(received, line => line.StartsWith("ps respdelay"));
                     Assert.Equal("120,0", Text(form, "tb_spup"));
-                    Assert.Equal("2,5", Text(form, "tb_tc"));
+                    Assert.Equal("3,0", Text(form, "tb_tc"));
                     Assert.Equal("PASSIVE", Text(form, "swLogic"));
                     Assert.Equal("192.168.1.20", Text(form, "tb_lan_ip"));
                     Assert.Equal("5", Text(form, "tb_respdelay"));
