@@ -1073,6 +1073,7 @@ namespace SimpleSerial
                                         break; ;
                                     case "display_intensity":
                                         intensity.Text = varstringLine.Substring(subtractor);
+                                        cB_intensity.Text = varstringLine.Substring(subtractor);
                                         break; ;
                                     case "temp":
                                         tb_temp.Text = varstringLine.Substring(subtractor);
@@ -1103,9 +1104,11 @@ namespace SimpleSerial
                                         break; ;
                                     case "service_timer":
                                         cBServiceTimer.Text = varstringLine.Substring(subtractor);
+                                        cBFMULABServiceTimer.Text = varstringLine.Substring(subtractor);
                                         break; ;
                                     case "service_timer_value":
                                         mBServiceTimerTime.Text = varstringLine.Substring(subtractor);
+                                        FMULABserviceTime.Text = varstringLine.Substring(subtractor);
                                         break; ;
                                     case "cur_start":
                                         tb_ib.Text = varstringLine.Substring(subtractor);

@@ -84,7 +84,7 @@ namespace FMUconf.Tests
         }
 
         [Fact]
-        public void J7_FmuLabDownloadFillsTheLabPagesAndUploadsItsFields()
+        public void J7_FmuLabDownloadFillsTheLabPagesAndUploadsAnOpenedConfiguration()
         {
             using (var device = new Device("--typid 3B --adapter 1"))
             {
@@ -103,13 +103,18 @@ namespace FMUconf.Tests
                     Assert.Equal("25,0", Text(form, "FMULAB_TEMP_COMP"));
                     Assert.Equal("24.03.15", Text(form, "mb_last_WKD"));
 
-                    Enter(form, "cB_measB", "TEMP");
-                    Enter(form, "FMULAB_TEMP", "1,5");
-                    Enter(form, "FMULAB_TEMP_COMP", "30,0");
+                    string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".cnf");
+                    File.WriteAllLines(path, new[] { "display_intensity :LOW", "service_timer_value :100", "LAB_TempOffset :1,5", "LAB_TempComp :30,0", "LAB_MeasB :TEMP", "END :" });
+                    Ui.Answer(FileDialog(path, "Open"));
+                    Ui.Click(form, "OpenConfigurationToolStripMenuItem_Click");
+                    File.Delete(path);
                     Ui.Click(form, "ButtonUpload_Click");
                     Assert.Contains("ps temp 300", device.Received);
                     Assert.Contains("ps TOSET 15", device.Received);
                     Assert.Contains(device.Received, line => line.StartsWith("ps MSRC_B"));
+                    Assert.Contains("ps DISP 0", device.Received);
+                    Assert.Contains("ps st 100", device.Received);
+                    Assert.Equal("LOW", Text(form, "cB_intensity"));
                     Assert.Equal("TEMP", Text(form, "cB_measB"));
                     Assert.Equal("1,5", Text(form, "FMULAB_TEMP"));
                     Assert.Equal("30,0", Text(form, "FMULAB_TEMP_COMP"));
@@ -142,7 +147,7 @@ namespace FMUconf.Tests
                     string[] received = device.Received;
                     Assert.Contains("ps spup 1200", received);
                     Assert.Contains("ps splow 400", received);
-                    Assert.Contains("ps tc 30", received);
+                    Assert.Equal("ps tc 30", received.First(line => line.StartsWith("ps tc")));
                     Assert.Contains("ps lanip 192 168 1 20", received);
                     Assert.Contains("ps lang 1", received);
                     Assert.Contains("xx", received);
