@@ -145,7 +145,8 @@ namespace FMUconf.Tests
 
         /// <summary>
         /// Queues answers for the next modal dialogs, in order: a DialogResult closes the dialog with it,
-        /// a string clicks the button with that Name or Text. Without a queued answer a dialog gets OK.
+        /// a string clicks the button with that Name or Text, a rooted path is typed into a file dialog's name box and
+        /// accepted. Without a queued answer a dialog gets OK.
         /// </summary>
         public static void Answer(params object[] next)
         {
@@ -172,6 +173,11 @@ namespace FMUconf.Tests
                 if (answer is DialogResult)
                 {
                     form.DialogResult = (DialogResult)answer;
+                }
+                else if (Path.IsPathRooted((string)answer))
+                {
+                    Descendants(form).OfType<ComboBox>().First(box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = (string)answer;
+                    form.AcceptButton.PerformClick();
                 }
                 else
                 {
