@@ -145,8 +145,8 @@ namespace FMUconf.Tests
 
         /// <summary>
         /// Queues answers for the next modal dialogs, in order: a DialogResult closes the dialog with it,
-        /// a string clicks the button with that Name or Text, an Action&lt;Form&gt; acts on the dialog itself.
-        /// Without a queued answer a dialog gets OK.
+        /// a string clicks the button with that Name or Text, a rooted path is typed into a file dialog's name box and
+        /// accepted, an Action&lt;Form&gt; acts on the dialog itself. Without a queued answer a dialog gets OK.
         /// </summary>
         public static void Answer(params object[] next)
         {
@@ -177,6 +177,11 @@ namespace FMUconf.Tests
                 else if (answer is Action<Form>)
                 {
                     ((Action<Form>)answer)(form);
+                }
+                else if (Path.IsPathRooted((string)answer))
+                {
+                    Descendants(form).OfType<ComboBox>().First(box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = (string)answer;
+                    form.AcceptButton.PerformClick();
                 }
                 else
                 {
