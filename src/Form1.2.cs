@@ -898,6 +898,8 @@ namespace SimpleSerial
             // cbPort.
             SerialPortName = RemoveTailString(SerialPortName, "-");
             serialPort1 = new System.IO.Ports.SerialPort(SerialPortName, 115200);
+            serialPort1.ReadTimeout = 500;
+            serialPort1.WriteTimeout = 500;
             if (serialPort1.IsOpen == false)
             {
                 try
@@ -922,6 +924,8 @@ namespace SimpleSerial
             {
                 serialPort1.Close();
                 serialPort1 = new System.IO.Ports.SerialPort(SerialPortName, 38400);
+                serialPort1.ReadTimeout = 500;
+                serialPort1.WriteTimeout = 500;
             }
             else
             {

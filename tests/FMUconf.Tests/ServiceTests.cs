@@ -318,6 +318,7 @@ namespace FMUconf.Tests
                     Quiet(form);
                     Ui.Click(form, "ButDebug_oem_Click");
                     Ui.Click(form, "Unlock_com_port_Click_1");
+                    Assert.True(Ui.WaitUntil(() => !Ui.Get<System.IO.Ports.SerialPort>(form, "serialPort1").IsOpen));
                     Ui.Click(form, "ComConnect_Click");
                     Assert.Equal("OEM User", Text(form, "toolStripStatusLabel_adaptertype"));
                     Assert.True(HasPage(form, "tabPage1"));
@@ -325,7 +326,9 @@ namespace FMUconf.Tests
 
                     Quiet(form);
                     Ui.Click(form, "ButDebug_debug_Click");
-                    Assert.Equal(new[] { "bc cxhal", "2", "bc cxhal", "4", "bc cxhal", "1" }, device.Received.Where(line => line == "bc cxhal" || line.Length == 1 && char.IsDigit(line[0])));
+                    Func<string[]> changes = () => device.Received.Where(line => line == "bc cxhal" || line.Length == 1 && char.IsDigit(line[0])).ToArray();
+                    Ui.WaitUntil(() => changes().Length == 6, 2000);
+                    Assert.Equal(new[] { "bc cxhal", "2", "bc cxhal", "4", "bc cxhal", "1" }, changes());
                 }
                 finally
                 {
