@@ -35,16 +35,6 @@ namespace FMUconf.Tests
             return Ui.Run(() => string.Join(",", tabs.TabPages.Cast<TabPage>().Select(page => page.Name)));
         }
 
-        /// <summary>Answers a Mono file dialog: types the path into its file name box and presses the button.</summary>
-        static Action<Form> FileDialog(string path, string button)
-        {
-            return dialog =>
-            {
-                Ui.Descendants(dialog).OfType<ComboBox>().Last(box => box.GetType() == typeof(ComboBox) && !box.Text.Contains("(*.")).Text = path;
-                Ui.Descendants(dialog).OfType<Button>().First(b => b.Text == button).PerformClick();
-            };
-        }
-
         static void AssertNoErrors()
         {
             Assert.DoesNotContain(Ui.Messages, message => message.StartsWith("exception") || message.Contains("Communication error"));
@@ -105,7 +95,7 @@ namespace FMUconf.Tests
 
                     string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".cnf");
                     File.WriteAllLines(path, new[] { "display_intensity :LOW", "service_timer_value :100", "LAB_TempOffset :1,5", "LAB_TempComp :30,0", "LAB_MeasB :TEMP", "END :" });
-                    Ui.Answer(FileDialog(path, "Open"));
+                    Ui.Answer(path);
                     Ui.Click(form, "OpenConfigurationToolStripMenuItem_Click");
                     File.Delete(path);
                     Ui.Click(form, "ButtonUpload_Click");
@@ -187,7 +177,7 @@ namespace FMUconf.Tests
                 Form1 form = Connect(device);
                 try
                 {
-                    Ui.Answer(FileDialog(path, "Save"));
+                    Ui.Answer(path);
                     Ui.Click(form, "SaveConfigAsToolStripMenuItem_Click");
                     string[] lines = File.ReadAllLines(path);
                     Assert.Contains("serial :2403150042", lines);
@@ -199,7 +189,7 @@ namespace FMUconf.Tests
 
                     File.WriteAllLines(path, lines.Select(line => line.Replace("spup :7,50", "spup :7,20").Replace("swlogic :ACTIVE", "swlogic :PASSIVE")));
                     Ui.Set(form, "downloadHappened", false);
-                    Ui.Answer(FileDialog(path, "Open"));
+                    Ui.Answer(path);
                     Ui.Click(form, "OpenConfigurationToolStripMenuItem_Click");
                     Assert.Equal("7,20", Text(form, "tb_spup"));
                     Assert.Equal("PASSIVE", Text(form, "swLogic"));

@@ -146,7 +146,7 @@ namespace FMUconf.Tests
         /// <summary>
         /// Queues answers for the next modal dialogs, in order: a DialogResult closes the dialog with it,
         /// a string clicks the button with that Name or Text, a rooted path is typed into a file dialog's name box and
-        /// accepted, an Action&lt;Form&gt; acts on the dialog itself. Without a queued answer a dialog gets OK.
+        /// accepted. Without a queued answer a dialog gets OK.
         /// </summary>
         public static void Answer(params object[] next)
         {
@@ -174,10 +174,6 @@ namespace FMUconf.Tests
                 {
                     form.DialogResult = (DialogResult)answer;
                 }
-                else if (answer is Action<Form>)
-                {
-                    ((Action<Form>)answer)(form);
-                }
                 else if (Path.IsPathRooted((string)answer))
                 {
                     Descendants(form).OfType<ComboBox>().First(box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = (string)answer;
@@ -190,7 +186,7 @@ namespace FMUconf.Tests
             }
         }
 
-        public static IEnumerable<Control> Descendants(Control parent)
+        static IEnumerable<Control> Descendants(Control parent)
         {
             foreach (Control child in parent.Controls)
             {

@@ -150,11 +150,7 @@ namespace FMUconf.Tests
                 try
                 {
                     Func<int> lines = () => File.Exists(file) ? File.ReadAllLines(file).Length : 0;
-                    Ui.Answer(new Action<Form>(dialog =>
-                    {
-                        Ui.Descendants(dialog).OfType<ComboBox>().First(box => box.Text.EndsWith(".log")).Text = file;
-                        Ui.Descendants(dialog).OfType<Button>().First(button => button.Text.Replace("&", "") == "Save").PerformClick();
-                    }));
+                    Ui.Answer(file);
                     Ui.Click(form, "logfileDialog_Click_1");
                     Assert.Equal(new[] { "FMU LOG HEADER", "serial :2403150042", "measA :PH", "measB :ORP", "measC :TEMP" },
                         File.ReadAllLines(file).Where(line => !line.StartsWith("---") && !line.StartsWith("sw ")));
