@@ -29,6 +29,12 @@ namespace FMUconf.Tests
 
         static Control Start()
         {
+            // Mono's file dialogs reopen the last folder they kept, and stall on one that is gone: start from the current one.
+            Type config = typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig");
+            if (config != null)
+            {
+                config.GetMethod("RemoveClassValue", Members).Invoke(null, new object[] { "FileDialog", "LastFolder" });
+            }
             Control control = null;
             var ready = new ManualResetEvent(false);
             var thread = new Thread(() =>
