@@ -9,26 +9,6 @@ namespace FMUconf.Tests
 {
     public class ConfigurationTests
     {
-        static Form1 Connect(Device device)
-        {
-            Form1 form = Ui.Show<Form1>();
-            Ui.Run(() => Ui.Get<ComboBox>(form, "cbPort").Text = device.Link);
-            Ui.Click(form, "ComConnect_Click");
-            return form;
-        }
-
-        static string Text(Form1 form, string field)
-        {
-            Control control = Ui.Get<Control>(form, field);
-            return Ui.Run(() => control.Text);
-        }
-
-        static void Enter(Form1 form, string field, string text)
-        {
-            Control control = Ui.Get<Control>(form, field);
-            Ui.Run(() => control.Text = text);
-        }
-
         static string Pages(Form1 form)
         {
             TabControl tabs = Ui.Get<TabControl>(form, "tabControl1");
@@ -49,20 +29,20 @@ namespace FMUconf.Tests
         {
             using (var device = new Device(arguments))
             {
-                Form1 form = Connect(device);
+                Form1 form = Ui.Connect(device);
                 try
                 {
                     string[][] expected = fields.Split(';').Select(field => field.Split('=')).ToArray();
                     foreach (string[] field in expected)
                     {
-                        Enter(form, field[0], "");
+                        Ui.SetText(form, field[0], "");
                     }
                     Ui.Click(form, "B_download_Click");
                     Assert.Equal(pages, Pages(form));
                     Assert.Equal(level, Ui.Run(() => Ui.Get<ToolStripItem>(form, "toolStripStatusLabel_adaptertype").Text));
                     foreach (string[] field in expected)
                     {
-                        Assert.Equal(field[0] + "=" + field[1], field[0] + "=" + Text(form, field[0]));
+                        Assert.Equal(field[0] + "=" + field[1], field[0] + "=" + Ui.Text(form, field[0]));
                     }
                     AssertNoErrors();
                 }
@@ -78,20 +58,20 @@ namespace FMUconf.Tests
         {
             using (var device = new Device("--typid 3B --adapter 1"))
             {
-                Form1 form = Connect(device);
+                Form1 form = Ui.Connect(device);
                 try
                 {
-                    Enter(form, "FMULAB_CAL1_PH", "");
+                    Ui.SetText(form, "FMULAB_CAL1_PH", "");
                     Ui.Click(form, "B_download_Click");
                     Assert.Equal("tabPage8,tabPage7,tabPage3,tabPage4,tabPage6", Pages(form));
-                    Assert.Equal("FMU_LAB", Text(form, "cunittype"));
-                    Assert.Equal("7,00", Text(form, "FMULAB_CAL1_PH"));
-                    Assert.Equal("470", Text(form, "FMULAB_CAL1_ORP"));
-                    Assert.Equal("105,00", Text(form, "FMULAB_GEMaxP"));
-                    Assert.Equal("ORP", Text(form, "cB_measB"));
-                    Assert.Equal("AUTO", Text(form, "cB_TempKomp"));
-                    Assert.Equal("25,0", Text(form, "FMULAB_TEMP_COMP"));
-                    Assert.Equal("24.03.15", Text(form, "mb_last_WKD"));
+                    Assert.Equal("FMU_LAB", Ui.Text(form, "cunittype"));
+                    Assert.Equal("7,00", Ui.Text(form, "FMULAB_CAL1_PH"));
+                    Assert.Equal("470", Ui.Text(form, "FMULAB_CAL1_ORP"));
+                    Assert.Equal("105,00", Ui.Text(form, "FMULAB_GEMaxP"));
+                    Assert.Equal("ORP", Ui.Text(form, "cB_measB"));
+                    Assert.Equal("AUTO", Ui.Text(form, "cB_TempKomp"));
+                    Assert.Equal("25,0", Ui.Text(form, "FMULAB_TEMP_COMP"));
+                    Assert.Equal("24.03.15", Ui.Text(form, "mb_last_WKD"));
 
                     string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".cnf");
                     File.WriteAllLines(path, new[] { "display_intensity :LOW", "service_timer_value :100", "LAB_TempOffset :1,5", "LAB_TempComp :30,0", "LAB_MeasB :TEMP", "END :" });
@@ -104,10 +84,10 @@ namespace FMUconf.Tests
                     Assert.Contains(device.Received, line => line.StartsWith("ps MSRC_B"));
                     Assert.Contains("ps DISP 0", device.Received);
                     Assert.Contains("ps st 100", device.Received);
-                    Assert.Equal("LOW", Text(form, "cB_intensity"));
-                    Assert.Equal("TEMP", Text(form, "cB_measB"));
-                    Assert.Equal("1,5", Text(form, "FMULAB_TEMP"));
-                    Assert.Equal("30,0", Text(form, "FMULAB_TEMP_COMP"));
+                    Assert.Equal("LOW", Ui.Text(form, "cB_intensity"));
+                    Assert.Equal("TEMP", Ui.Text(form, "cB_measB"));
+                    Assert.Equal("1,5", Ui.Text(form, "FMULAB_TEMP"));
+                    Assert.Equal("30,0", Ui.Text(form, "FMULAB_TEMP_COMP"));
                     AssertNoErrors();
                 }
                 finally
@@ -122,15 +102,15 @@ namespace FMUconf.Tests
         {
             using (var device = new Device("--typ 4 --option IP"))
             {
-                Form1 form = Connect(device);
+                Form1 form = Ui.Connect(device);
                 try
                 {
-                    Enter(form, "tb_spup", "120");
-                    Enter(form, "tb_splow", "40");
-                    Enter(form, "tb_tc", "3");
-                    Enter(form, "swLogic", "PASSIVE");
-                    Enter(form, "tb_lan_ip", "192.168.1.20");
-                    Enter(form, "tb_respdelay", "99");
+                    Ui.SetText(form, "tb_spup", "120");
+                    Ui.SetText(form, "tb_splow", "40");
+                    Ui.SetText(form, "tb_tc", "3");
+                    Ui.SetText(form, "swLogic", "PASSIVE");
+                    Ui.SetText(form, "tb_lan_ip", "192.168.1.20");
+                    Ui.SetText(form, "tb_respdelay", "99");
                     ComboBox language = Ui.Get<ComboBox>(form, "tb_language");
                     Ui.Run(() => language.SelectedItem = "German");
                     Ui.Click(form, "ButtonUpload_Click");
@@ -142,16 +122,16 @@ namespace FMUconf.Tests
                     Assert.Contains("ps lang 1", received);
                     Assert.Contains("xx", received);
                     Assert.DoesNotContain(received, line => line.StartsWith("ps respdelay"));
-                    Assert.Equal("120,0", Text(form, "tb_spup"));
-                    Assert.Equal("3,0", Text(form, "tb_tc"));
-                    Assert.Equal("PASSIVE", Text(form, "swLogic"));
-                    Assert.Equal("192.168.1.20", Text(form, "tb_lan_ip"));
-                    Assert.Equal("5", Text(form, "tb_respdelay"));
-                    Assert.Equal("German", Text(form, "tb_language"));
-                    Assert.Equal("-90", Text(form, "boxWarSteigungMin"));
+                    Assert.Equal("120,0", Ui.Text(form, "tb_spup"));
+                    Assert.Equal("3,0", Ui.Text(form, "tb_tc"));
+                    Assert.Equal("PASSIVE", Ui.Text(form, "swLogic"));
+                    Assert.Equal("192.168.1.20", Ui.Text(form, "tb_lan_ip"));
+                    Assert.Equal("5", Ui.Text(form, "tb_respdelay"));
+                    Assert.Equal("German", Ui.Text(form, "tb_language"));
+                    Assert.Equal("-90", Ui.Text(form, "boxWarSteigungMin"));
                     AssertNoErrors();
 
-                    Enter(form, "tb_hyst", "2");
+                    Ui.SetText(form, "tb_hyst", "2");
                     int count = Ui.Messages.Count;
                     Ui.Run(() =>
                     {
@@ -174,7 +154,7 @@ namespace FMUconf.Tests
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".cnf");
             using (var device = new Device("--option IP"))
             {
-                Form1 form = Connect(device);
+                Form1 form = Ui.Connect(device);
                 try
                 {
                     Ui.Answer(path);
@@ -191,14 +171,14 @@ namespace FMUconf.Tests
                     Ui.Set(form, "downloadHappened", false);
                     Ui.Answer(path);
                     Ui.Click(form, "OpenConfigurationToolStripMenuItem_Click");
-                    Assert.Equal("7,20", Text(form, "tb_spup"));
-                    Assert.Equal("PASSIVE", Text(form, "swLogic"));
-                    Assert.Equal("192.168.1.10", Text(form, "tb_lan_ip"));
+                    Assert.Equal("7,20", Ui.Text(form, "tb_spup"));
+                    Assert.Equal("PASSIVE", Ui.Text(form, "swLogic"));
+                    Assert.Equal("192.168.1.10", Ui.Text(form, "tb_lan_ip"));
 
                     Ui.Click(form, "ButtonUpload_Click");
                     Assert.Contains("ps spup 720", device.Received);
                     Assert.Contains("ps swlogic PASSIVE", device.Received);
-                    Assert.Equal("7,20", Text(form, "tb_spup"));
+                    Assert.Equal("7,20", Ui.Text(form, "tb_spup"));
                     AssertNoErrors();
                 }
                 finally

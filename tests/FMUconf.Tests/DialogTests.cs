@@ -28,12 +28,10 @@ namespace FMUconf.Tests
         {
             using (var device = new Device("--mode MAN"))
             {
-                Form1 form = Ui.Show<Form1>();
+                Form1 form = Ui.Connect(device);
                 try
                 {
                     Control usrtxt = Ui.Get<Control>(form, "usrtxt");
-                    Ui.Run(() => Ui.Get<ComboBox>(form, "cbPort").Text = device.Link);
-                    Ui.Click(form, "ComConnect_Click");
                     Assert.Equal("Tank_1", Ui.Run(() => usrtxt.Text));
                     Ui.Run(() => usrtxt.Text = "CHANGED");
                     Ui.Click(form, "ButtonUpload_Click");

@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
+using SimpleSerial;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -141,6 +142,34 @@ namespace FMUconf.Tests
                     throw;
                 }
             });
+        }
+
+        /// <summary>Opens Form1 and connects it, as a user would, through the port list and Connect.</summary>
+        public static Form1 Connect(Device device)
+        {
+            Form1 form = Show<Form1>();
+            Run(() => Get<ComboBox>(form, "cbPort").Text = device.Link);
+            Click(form, "ComConnect_Click");
+            return form;
+        }
+
+        /// <summary>The text of a control or status bar label held in a field.</summary>
+        public static string Text(object target, string field)
+        {
+            object control = Get<object>(target, field);
+            return Run(() => control is ToolStripItem ? ((ToolStripItem)control).Text : ((Control)control).Text);
+        }
+
+        public static void SetText(object target, string field, string text)
+        {
+            Control control = Get<Control>(target, field);
+            Run(() => control.Text = text);
+        }
+
+        public static string[] Items(object target, string listBox)
+        {
+            ListBox box = Get<ListBox>(target, listBox);
+            return Run(() => box.Items.Cast<object>().Select(item => item.ToString()).ToArray());
         }
 
         /// <summary>Calls an event handler such as "ComConnect_Click" with (null, EventArgs.Empty).</summary>

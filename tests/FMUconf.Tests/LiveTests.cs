@@ -12,29 +12,9 @@ namespace FMUconf.Tests
 {
     public class LiveTests
     {
-        static Form1 Connect(Device device)
-        {
-            Form1 form = Ui.Show<Form1>();
-            Ui.Run(() => Ui.Get<ComboBox>(form, "cbPort").Text = device.Link);
-            Ui.Click(form, "ComConnect_Click");
-            return form;
-        }
-
         static T Control<T>(Form1 form, string name) where T : Control
         {
             return Ui.Get<T>(form, name);
-        }
-
-        static string Text(Form1 form, string name)
-        {
-            Control control = Control<Control>(form, name);
-            return Ui.Run(() => control.Text);
-        }
-
-        static string[] Items(Form1 form, string name)
-        {
-            ListBox list = Control<ListBox>(form, name);
-            return Ui.Run(() => list.Items.Cast<object>().Select(item => item.ToString()).ToArray());
         }
 
         static Color DinResource(string name)
@@ -53,23 +33,23 @@ namespace FMUconf.Tests
         {
             using (var device = new Device("--option IO --mode MAN --k ON --errors 801 --warnings 201 --stact 120"))
             {
-                Form1 form = Connect(device);
+                Form1 form = Ui.Connect(device);
                 try
                 {
                     int messages = Ui.Run(() => Ui.Messages.Count);
                     PictureBox din = Control<PictureBox>(form, "DINpic");
                     Color on = DinResource("DIN_symbol_ON"), off = DinResource("DIN_symbol_OFF");
                     Assert.NotEqual(on, off);
-                    Assert.True(Ui.WaitUntil(() => Items(form, "listBox_errors").Length > 0));
-                    Assert.Equal(new[] { "HW Error", "Digital INPUT" }, Items(form, "listBox_errors"));
-                    Assert.Equal(new[] { "Gradient", "Service Timer" }, Items(form, "listBox_warnings"));
-                    Assert.Equal("120", Text(form, "mb_serviceTimer"));
-                    Assert.Contains("MAN", Text(form, "rtb_mode"));
-                    Assert.Equal("K=ON", Text(form, "rtb_botmid"));
-                    Assert.Matches(@"^2\d,\d°C$", Text(form, "rtb_botleft"));
-                    string first = Text(form, "tb_meas");
+                    Assert.True(Ui.WaitUntil(() => Ui.Items(form, "listBox_errors").Length > 0));
+                    Assert.Equal(new[] { "HW Error", "Digital INPUT" }, Ui.Items(form, "listBox_errors"));
+                    Assert.Equal(new[] { "Gradient", "Service Timer" }, Ui.Items(form, "listBox_warnings"));
+                    Assert.Equal("120", Ui.Text(form, "mb_serviceTimer"));
+                    Assert.Contains("MAN", Ui.Text(form, "rtb_mode"));
+                    Assert.Equal("K=ON", Ui.Text(form, "rtb_botmid"));
+                    Assert.Matches(@"^2\d,\d°C$", Ui.Text(form, "rtb_botleft"));
+                    string first = Ui.Text(form, "tb_meas");
                     Assert.Matches(@"^pH \d\.\d\d $", first);
-                    Assert.True(Ui.WaitUntil(() => Text(form, "tb_meas") != first, 20000), "the value does not follow the unit");
+                    Assert.True(Ui.WaitUntil(() => Ui.Text(form, "tb_meas") != first, 20000), "the value does not follow the unit");
                     Assert.Equal(on, Ui.Run(() => ((Bitmap)din.Image).GetPixel(16, 16)));
 
                     // The input turned high active: the same input state now shows the other symbol.
@@ -92,15 +72,15 @@ namespace FMUconf.Tests
         {
             using (var device = new Device("--typid 3B"))
             {
-                Form1 form = Connect(device);
+                Form1 form = Ui.Connect(device);
                 try
                 {
-                    Assert.True(Ui.WaitUntil(() => Text(form, "tb_measC") != ""));
-                    Assert.Matches(@"^pH \d,\d\d $", Text(form, "tb_meas"));
-                    Assert.Matches(@"^\d+ mV $", Text(form, "tb_measB"));
-                    Assert.Matches(@"^2\d,\d °C $", Text(form, "tb_measC"));
+                    Assert.True(Ui.WaitUntil(() => Ui.Text(form, "tb_measC") != ""));
+                    Assert.Matches(@"^pH \d,\d\d $", Ui.Text(form, "tb_meas"));
+                    Assert.Matches(@"^\d+ mV $", Ui.Text(form, "tb_measB"));
+                    Assert.Matches(@"^2\d,\d °C $", Ui.Text(form, "tb_measC"));
                     Ui.Run(() => Control<ComboBox>(form, "cB_measB").SelectedItem = "TEMP");
-                    Assert.True(Ui.WaitUntil(() => Text(form, "tb_measB").EndsWith("°C ")));
+                    Assert.True(Ui.WaitUntil(() => Ui.Text(form, "tb_measB").EndsWith("°C ")));
 
                     Chart[] charts = new[] { "MeasChart", "MeasChart2", "MeasChart3" }.Select(name => Control<Chart>(form, name)).ToArray();
                     Func<int, double[]> points = chart => Ui.Run(() => charts[chart].Series["Series1"].Points.ToArray());
@@ -123,7 +103,7 @@ namespace FMUconf.Tests
                     // A minimum above the maximum is corrected to max - 1, on the chart too.
                     Ui.Run(() => { Control<Control>(form, "YAxisMin1").Text = "12"; Control<Control>(form, "YAxisMax1").Text = "10"; });
                     Ui.Click(form, "buttonSetGraph1_Click");
-                    Assert.Equal("9", Text(form, "YAxisMin1"));
+                    Assert.Equal("9", Ui.Text(form, "YAxisMin1"));
                     Assert.True(Ui.WaitUntil(() => AxisY(form, "MeasChart").Minimum == 9 && AxisY(form, "MeasChart").Maximum == 10));
                     Ui.Run(() => Control<CheckBox>(form, "cB_A").Checked = true);
                     Assert.True(Ui.WaitUntil(() => double.IsNaN(AxisY(form, "MeasChart").Maximum) && !Control<Control>(form, "YAxisMin1").Enabled));
@@ -146,7 +126,7 @@ namespace FMUconf.Tests
             string file = Path.Combine(Path.GetTempPath(), "J16_" + Guid.NewGuid().ToString("N") + ".log");
             using (var device = new Device("--typid 3B"))
             {
-                Form1 form = Connect(device);
+                Form1 form = Ui.Connect(device);
                 try
                 {
                     Func<int> lines = () => File.Exists(file) ? File.ReadAllLines(file).Length : 0;
@@ -185,22 +165,22 @@ namespace FMUconf.Tests
         {
             using (var device = new Device("--fw 6.2.0"))
             {
-                Form1 form = Connect(device);
+                Form1 form = Ui.Connect(device);
                 try
                 {
                     Ui.Set(form, "minValue24h", 3.0);
                     Ui.Set(form, "maxValue24h", 9.0);
                     Ui.Click(form, "buttonReload24hLog_Click");
                     Chart chart = Control<Chart>(form, "chart_24hLog");
-                    string logtime = Text(form, "lastValueTimestamp");
+                    string logtime = Ui.Text(form, "lastValueTimestamp");
                     Assert.Matches(@"^\d\d\.\d\d\.\d\d/\d\d:\d\d:00$", logtime);
                     Assert.Equal(96, Ui.Run(() => chart.Series["Series1"].Points.Count));
                     string[] labels = Ui.Run(() => chart.ChartAreas[0].AxisX.CustomLabels.Select(label => label.Text).ToArray());
                     Assert.Equal(5, labels.Length);
                     Assert.Equal(logtime.Substring(9), labels[4]);
                     Assert.Equal(labels[4].TrimStart('0'), labels[0].TrimStart('0'));
-                    Assert.Equal(6.6, double.Parse(Text(form, "minValue24hLOG")), 2);
-                    Assert.Equal(7.4, double.Parse(Text(form, "maxValue24hLOG")), 2);
+                    Assert.Equal(6.6, double.Parse(Ui.Text(form, "minValue24hLOG")), 2);
+                    Assert.Equal(7.4, double.Parse(Ui.Text(form, "maxValue24hLOG")), 2);
 
                     Ui.Click(form, "buttonAutoscale_Click");
                     Assert.Equal(new[] { 5.5, 8 }, new[] { AxisY(form, "chart_24hLog").Minimum, AxisY(form, "chart_24hLog").Maximum });
@@ -220,7 +200,7 @@ namespace FMUconf.Tests
         {
             using (var device = new Device("--typid 3B"))
             {
-                Form1 form = Connect(device);
+                Form1 form = Ui.Connect(device);
                 try
                 {
                     ComboBox mode = Control<ComboBox>(form, "cB_TempKomp");

@@ -10,32 +10,6 @@ namespace FMUconf.Tests
 {
     public class ServiceTests
     {
-        static Form1 Connect(Device device)
-        {
-            Form1 form = Ui.Show<Form1>();
-            Ui.Run(() => Ui.Get<ComboBox>(form, "cbPort").Text = device.Link);
-            Ui.Click(form, "ComConnect_Click");
-            return form;
-        }
-
-        static string[] Items(Form1 form, string listBox)
-        {
-            ListBox box = Ui.Get<ListBox>(form, listBox);
-            return Ui.Run(() => box.Items.Cast<object>().Select(item => item.ToString()).ToArray());
-        }
-
-        static string Text(Form1 form, string field)
-        {
-            object control = Ui.Get<object>(form, field);
-            return Ui.Run(() => control is ToolStripItem ? ((ToolStripItem)control).Text : ((Control)control).Text);
-        }
-
-        static void SetText(Form1 form, string field, string text)
-        {
-            Control control = Ui.Get<Control>(form, field);
-            Ui.Run(() => control.Text = text);
-        }
-
         static bool HasPage(Form1 form, string page)
         {
             TabControl tabs = Ui.Get<TabControl>(form, "tabControl1");
@@ -59,24 +33,24 @@ namespace FMUconf.Tests
         {
             using (var device = new Device())
             {
-                Form1 form = Connect(device);
+                Form1 form = Ui.Connect(device);
                 try
                 {
                     // "ei 100" and "ei 20" do not pause the poll (jobs.md 3.7); a poll step could take log lines
                     Quiet(form);
                     Ui.Click(form, "getErrorLog100_Click");
-                    string[] latest100 = Items(form, "errorLogBox");
+                    string[] latest100 = Ui.Items(form, "errorLogBox");
                     Assert.Equal(45, latest100.Length);
                     Assert.StartsWith("011 ", latest100[10]);
                     Assert.StartsWith("045 ", latest100[44]);
                     Assert.DoesNotContain(latest100, entry => entry.Contains("ENTER"));
 
                     Ui.Click(form, "getErrorLog20_Click");
-                    string[] latest20 = Items(form, "errorLogBox");
+                    string[] latest20 = Ui.Items(form, "errorLogBox");
                     Assert.Equal(latest100.Take(20).Select(entry => entry.Remove(4, 18)), latest20.Select(entry => entry.Remove(4, 18)));
 
                     Ui.Click(form, "GetErrorLog_Click");
-                    Assert.Equal(latest100.Select(entry => entry.Remove(4, 18)), Items(form, "errorLogBox").Select(entry => entry.Remove(4, 18)));
+                    Assert.Equal(latest100.Select(entry => entry.Remove(4, 18)), Ui.Items(form, "errorLogBox").Select(entry => entry.Remove(4, 18)));
                     string[] received = device.Received.SkipWhile(line => line != "ei 100").ToArray();
                     Assert.Equal(new[] { "ei 100", "", "", "", "", "ei 20", "", "ps tsk stop", "ei all", "", "", "", "", "ps tsk start" }, received);
                 }
@@ -93,12 +67,12 @@ namespace FMUconf.Tests
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
             using (var device = new Device())
             {
-                Form1 form = Connect(device);
+                Form1 form = Ui.Connect(device);
                 try
                 {
                     Quiet(form);
                     Ui.Click(form, "GetErrorLog_Click");
-                    string[] entries = Items(form, "errorLogBox");
+                    string[] entries = Ui.Items(form, "errorLogBox");
                     Ui.Answer(file);
                     Ui.Click(form, "ButtonSaveErrorLog_Click");
                     Assert.Equal(string.Concat(entries), File.ReadAllText(file));
@@ -117,25 +91,25 @@ namespace FMUconf.Tests
         {
             using (var device = new Device("--typid 38 --adapter 4"))
             {
-                Form1 form = Connect(device);
+                Form1 form = Ui.Connect(device);
                 try
                 {
                     Assert.True(HasPage(form, "tabPage5"));
-                    Assert.Equal("98,50", Text(form, "tb_grad_akt_FWC"));
+                    Assert.Equal("98,50", Ui.Text(form, "tb_grad_akt_FWC"));
                     Quiet(form);
                     Ui.Click(form, "Button_cal1_FWC_Click");
                     Assert.Contains("ps eich1 700", device.Received);
-                    Assert.Equal("OK", Text(form, "mb_calstatus"));
-                    Assert.Equal("10,03", Text(form, "tb_grad_akt_FWC"));
-                    Assert.Equal("10,00", Text(form, "tb_offset_akt_FWC"));
+                    Assert.Equal("OK", Ui.Text(form, "mb_calstatus"));
+                    Assert.Equal("10,03", Ui.Text(form, "tb_grad_akt_FWC"));
+                    Assert.Equal("10,00", Ui.Text(form, "tb_offset_akt_FWC"));
 
-                    SetText(form, "tb_cal2_FWC", "4,01");
+                    Ui.SetText(form, "tb_cal2_FWC", "4,01");
                     Quiet(form);
                     Ui.Click(form, "Button_cal2_FWC_Click");
                     Assert.Equal(new[] { "ps eich2 401", "", "pg LF_AKT", "pg LF_ALT" }, device.Received.SkipWhile(line => line != "ps eich2 401").Take(4));
-                    Assert.Equal("OK", Text(form, "mb_calstatus"));
-                    Assert.Equal("10,01", Text(form, "tb_grad_akt_FWC"));
-                    Assert.Equal("10,03", Text(form, "tb_offset_akt_FWC"));
+                    Assert.Equal("OK", Ui.Text(form, "mb_calstatus"));
+                    Assert.Equal("10,01", Ui.Text(form, "tb_grad_akt_FWC"));
+                    Assert.Equal("10,03", Ui.Text(form, "tb_offset_akt_FWC"));
                 }
                 finally
                 {
@@ -149,17 +123,17 @@ namespace FMUconf.Tests
         {
             using (var device = new Device("--bt hw"))
             {
-                Form1 form = Connect(device);
+                Form1 form = Ui.Connect(device);
                 try
                 {
                     Assert.True(HasPage(form, "tabPage6"));
-                    SetText(form, "mb_btoptionKey", "1234-5678-9ABC");
+                    Ui.SetText(form, "mb_btoptionKey", "1234-5678-9ABC");
                     Quiet(form);
                     Ui.Click(form, "Button_btkey_Click");
                     Assert.Contains("ps btfreecode 123456789ABC", device.Received);
-                    Assert.Equal("wrong key", Text(form, "licenceKeyInfoTxt"));
+                    Assert.Equal("wrong key", Ui.Text(form, "licenceKeyInfoTxt"));
                     Assert.True(Ui.Run(() => Ui.Get<Control>(form, "button_btkey").Enabled));
-                    Assert.NotEqual("ACTIVATED", Text(form, "mb_btoptionKey"));
+                    Assert.NotEqual("ACTIVATED", Ui.Text(form, "mb_btoptionKey"));
                 }
                 finally
                 {
@@ -195,7 +169,7 @@ namespace FMUconf.Tests
             {
                 using (var device = new Device("--bt on " + unit))
                 {
-                    Form1 form = Connect(device);
+                    Form1 form = Ui.Connect(device);
                     try
                     {
                         if (unit == "")
@@ -218,8 +192,8 @@ namespace FMUconf.Tests
         static double ClockGap(Form1 form, string unit, string pc)
         {
             const string format = "dd.MM.yy/HH:mm:ss";
-            DateTime unitTime = DateTime.ParseExact(Text(form, unit), format, CultureInfo.InvariantCulture);
-            return Math.Abs((DateTime.ParseExact(Text(form, pc), format, CultureInfo.InvariantCulture) - unitTime).TotalSeconds);
+            DateTime unitTime = DateTime.ParseExact(Ui.Text(form, unit), format, CultureInfo.InvariantCulture);
+            return Math.Abs((DateTime.ParseExact(Ui.Text(form, pc), format, CultureInfo.InvariantCulture) - unitTime).TotalSeconds);
         }
 
         [Fact]
@@ -227,7 +201,7 @@ namespace FMUconf.Tests
         {
             using (var device = new Device())
             {
-                Form1 form = Connect(device);
+                Form1 form = Ui.Connect(device);
                 try
                 {
                     Assert.InRange(ClockGap(form, "FMU_FMUtime", "FMUwindowsTime"), 80, 86);
@@ -257,20 +231,20 @@ namespace FMUconf.Tests
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".flp");
             using (var device = new Device())
             {
-                Form1 form = Connect(device);
+                Form1 form = Ui.Connect(device);
                 try
                 {
                     Quiet(form);
                     Ui.Click(form, "Flp_download_Click");
                     string[] indexes = Enumerable.Range(0, 29).Where(index => index < 9 || index > 11).Select(index => "pg getflp " + index).ToArray();
                     Assert.Equal(new[] { "ps FMFLPINIT", "ps copy_flp_from_fm" }.Concat(indexes).Concat(new[] { "pg flpversion" }), device.Received.SkipWhile(line => line != "ps FMFLPINIT").Where(line => line != ""));
-                    Assert.Equal("0602", Text(form, "maskedTextBox0"));
-                    Assert.Equal("7.00", Text(form, "maskedTextBox14"));
-                    Assert.Equal("100", Text(form, "maskedTextBox27"));
-                    Assert.Equal("EN 1.4", Text(form, "flp_version"));
+                    Assert.Equal("0602", Ui.Text(form, "maskedTextBox0"));
+                    Assert.Equal("7.00", Ui.Text(form, "maskedTextBox14"));
+                    Assert.Equal("100", Ui.Text(form, "maskedTextBox27"));
+                    Assert.Equal("EN 1.4", Ui.Text(form, "flp_version"));
 
-                    SetText(form, "maskedTextBox16", "60.00");
-                    SetText(form, "maskedTextBox20", "3");
+                    Ui.SetText(form, "maskedTextBox16", "60.00");
+                    Ui.SetText(form, "maskedTextBox20", "3");
                     Quiet(form);
                     Ui.Click(form, "Flp_upload_Click");
                     Assert.Equal(new[] { "ps flpset 16 60.00", "ps flpset 20 3" }, device.Received.Where(line => line.StartsWith("ps flpset")));
@@ -282,14 +256,14 @@ namespace FMUconf.Tests
                     Assert.Equal(new[] { "S9 :3", "S10 :1", "D1 :0.000" }, lines.Skip(17).Take(3));
                     Assert.Equal(new[] { "D7 :0", "END :" }, lines.Skip(25));
 
-                    SetText(form, "maskedTextBox0", "");
-                    SetText(form, "maskedTextBox20", "");
-                    SetText(form, "maskedTextBox28", "");
+                    Ui.SetText(form, "maskedTextBox0", "");
+                    Ui.SetText(form, "maskedTextBox20", "");
+                    Ui.SetText(form, "maskedTextBox28", "");
                     Ui.Answer(file);
                     Ui.Click(form, "OpenFLPToolStripMenuItem_Click");
-                    Assert.Equal("0602", Text(form, "maskedTextBox0"));
-                    Assert.Equal("3", Text(form, "maskedTextBox20"));
-                    Assert.Equal("0", Text(form, "maskedTextBox28"));
+                    Assert.Equal("0602", Ui.Text(form, "maskedTextBox0"));
+                    Assert.Equal("3", Ui.Text(form, "maskedTextBox20"));
+                    Assert.Equal("0", Ui.Text(form, "maskedTextBox28"));
                 }
                 finally
                 {
@@ -304,14 +278,14 @@ namespace FMUconf.Tests
         {
             using (var device = new Device())
             {
-                Form1 form = Connect(device);
+                Form1 form = Ui.Connect(device);
                 try
                 {
-                    Assert.Equal("Debug User", Text(form, "toolStripStatusLabel_adaptertype"));
+                    Assert.Equal("Debug User", Ui.Text(form, "toolStripStatusLabel_adaptertype"));
                     Quiet(form);
                     Ui.Click(form, "ButDebug_config_Click_1");
                     Ui.Click(form, "B_download_Click");
-                    Assert.Equal("Config User", Text(form, "toolStripStatusLabel_adaptertype"));
+                    Assert.Equal("Config User", Ui.Text(form, "toolStripStatusLabel_adaptertype"));
                     Assert.False(Ui.Run(() => Ui.Get<Control>(form, "flp_download").Enabled));
                     Assert.False(HasPage(form, "tabPage1"));
 
@@ -320,7 +294,7 @@ namespace FMUconf.Tests
                     Ui.Click(form, "Unlock_com_port_Click_1");
                     Assert.True(Ui.WaitUntil(() => !Ui.Get<System.IO.Ports.SerialPort>(form, "serialPort1").IsOpen));
                     Ui.Click(form, "ComConnect_Click");
-                    Assert.Equal("OEM User", Text(form, "toolStripStatusLabel_adaptertype"));
+                    Assert.Equal("OEM User", Ui.Text(form, "toolStripStatusLabel_adaptertype"));
                     Assert.True(HasPage(form, "tabPage1"));
                     Assert.False(HasPage(form, "tabPage4"));
 
