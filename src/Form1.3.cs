@@ -184,8 +184,10 @@ namespace SimpleSerial
             return;
         }
 
+        stopTimerTask();
         errorLogBox.Items.Clear();
         ReadErrorLog100();
+        startTimerTask();
     }
 
     private void getErrorLog20_Click(object sender, EventArgs e)
@@ -196,8 +198,10 @@ namespace SimpleSerial
             return;
         }
 
+        stopTimerTask();
         errorLogBox.Items.Clear();
         ReadErrorLog20();
+        startTimerTask();
     }
 
     //******************************************************

@@ -36,8 +36,11 @@ namespace FMUconf.Tests
                 Form1 form = Ui.Connect(device);
                 try
                 {
-                    // "ei 100" and "ei 20" do not pause the poll (jobs.md 3.7); a poll step could take log lines
-                    Quiet(form);
+                    // on the shown error log page, clicked while a poll step is in flight: it must not take log lines
+                    TabControl tabs = Ui.Get<TabControl>(form, "tabControl1");
+                    TabPage settings = Ui.Get<TabPage>(form, "tabPage3");
+                    Ui.Run(() => tabs.SelectedTab = settings);
+                    Assert.True(Ui.WaitUntil(() => Ui.Text(form, "tb_meas") != "" && Ui.Get<bool>(form, "taskRunning")));
                     Ui.Click(form, "getErrorLog100_Click");
                     string[] latest100 = Ui.Items(form, "errorLogBox");
                     Assert.Equal(45, latest100.Length);
@@ -51,7 +54,8 @@ namespace FMUconf.Tests
 
                     Ui.Click(form, "GetErrorLog_Click");
                     Assert.Equal(latest100.Select(entry => entry.Remove(4, 18)), Ui.Items(form, "errorLogBox").Select(entry => entry.Remove(4, 18)));
-                    string[] received = device.Received.SkipWhile(line => line != "ei 100").ToArray();
+                    // the poll resumes between the reads
+                    string[] received = device.Received.SkipWhile(line => line != "ei 100").Where(line => !line.StartsWith("pg ") && line != "v").ToArray();
                     Assert.Equal(new[] { "ei 100", "", "", "", "", "ei 20", "", "ps tsk stop", "ei all", "", "", "", "", "ps tsk start" }, received);
                 }
                 finally
