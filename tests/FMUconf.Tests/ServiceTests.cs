@@ -19,7 +19,7 @@ namespace FMUconf.Tests
 
         /// <summary>
         /// Pauses the live poll as the handlers do (timer1 off) and lets a poll step in flight finish: such a step can
-        /// take a reply line, and after a connect through the port list a missing line blocks for good (jobs.md F19).
+        /// take the reply line that the handler then waits for until its read times out.
         /// </summary>
         static void Quiet(Form1 form)
         {
