@@ -39,7 +39,7 @@ namespace FMUconf.Tests
                     }
                     Ui.Click(form, "B_download_Click");
                     Assert.Equal(pages, Pages(form));
-                    Assert.Equal(level, Ui.Run(() => Ui.Get<ToolStripItem>(form, "toolStripStatusLabel_adaptertype").Text));
+                    Assert.Equal(level, Ui.Text(form, "toolStripStatusLabel_adaptertype"));
                     foreach (string[] field in expected)
                     {
                         Assert.Equal(field[0] + "=" + field[1], field[0] + "=" + Ui.Text(form, field[0]));

@@ -29,11 +29,6 @@ namespace FMUconf.Tests
             Assert.Equal(count, device.Received.Length);
         }
 
-        static string Measurement(Form1 form)
-        {
-            return Ui.Run(() => Ui.Get<Control>(form, "tb_meas").Text);
-        }
-
         [Fact]
         public void J2_ConnectDetectsTheUnitAndDownloadsItsSettings()
         {
@@ -128,8 +123,8 @@ namespace FMUconf.Tests
                 {
                     Ui.Messages.Clear();
                     Connect(form, device.Link);
-                    string first = Measurement(form);
-                    Assert.True(Ui.WaitUntil(() => Ui.Get<Control>(form, "tb_meas").Text != first));
+                    string first = Ui.Text(form, "tb_meas");
+                    Assert.True(Ui.WaitUntil(() => Ui.Text(form, "tb_meas") != first));
                     Ui.Click(form, "Unlock_com_port_Click_1");
                     Assert.Equal("ps syntax off", device.Received.Last());
                     Assert.True(Ui.WaitUntil(() => !Ui.Get<SerialPort>(form, "serialPort1").IsOpen));
@@ -140,8 +135,8 @@ namespace FMUconf.Tests
 
                     Connect(form, device.Link);
                     Assert.True(Connected(form, device));
-                    string second = Measurement(form);
-                    Assert.True(Ui.WaitUntil(() => Ui.Get<Control>(form, "tb_meas").Text != second));
+                    string second = Ui.Text(form, "tb_meas");
+                    Assert.True(Ui.WaitUntil(() => Ui.Text(form, "tb_meas") != second));
                     Assert.Empty(Ui.Messages);
                 }
                 finally

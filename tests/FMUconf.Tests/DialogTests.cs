@@ -31,21 +31,20 @@ namespace FMUconf.Tests
                 Form1 form = Ui.Connect(device);
                 try
                 {
-                    Control usrtxt = Ui.Get<Control>(form, "usrtxt");
-                    Assert.Equal("Tank_1", Ui.Run(() => usrtxt.Text));
-                    Ui.Run(() => usrtxt.Text = "CHANGED");
+                    Assert.Equal("Tank_1", Ui.Text(form, "usrtxt"));
+                    Ui.SetText(form, "usrtxt", "CHANGED");
                     Ui.Click(form, "ButtonUpload_Click");
                     Assert.Contains("ps usrtxt CHANGED", device.Received);
 
                     Ui.Answer("buttonNo");
                     Ui.Click(form, "BTsetToDefault_Click");
                     Assert.DoesNotContain("ps default", device.Received);
-                    Assert.Equal("CHANGED", Ui.Run(() => usrtxt.Text));
+                    Assert.Equal("CHANGED", Ui.Text(form, "usrtxt"));
 
                     Ui.Answer("buttonYes");
                     Ui.Click(form, "BTsetToDefault_Click");
                     Assert.Contains("ps default", device.Received);
-                    Assert.Equal("Tank_1", Ui.Run(() => usrtxt.Text));
+                    Assert.Equal("Tank_1", Ui.Text(form, "usrtxt"));
                 }
                 finally
                 {
