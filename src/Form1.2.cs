@@ -605,8 +605,8 @@ namespace SimpleSerial
                     GetTypID();
 
                     // Only TypID 49 to 60 inclusive is accepted. Otherwise the flags are cleared
-                    // and the syntax switch is left as is; ComConnect_Click calls
-                    // HandleSyntaxSwitch(0) before closing.
+                    // and the syntax switch is left as is; ComConnect_Click, AutoDetect_Click and
+                    // the port scan call HandleSyntaxSwitch(0) before closing.
                     if (TypID >= 49 && TypID <= 60)
                     {
                         aliveCounter = 0;
@@ -726,6 +726,8 @@ namespace SimpleSerial
                     }
                     else
                     {
+                        // Syntax is switched off while the port is still open.
+                        HandleSyntaxSwitch(0);
                         serialPort1.Close();
                     }
                 }
@@ -814,6 +816,10 @@ namespace SimpleSerial
                                 Console.WriteLine("Exception3");
                             }
                         }
+                    }
+                    else
+                    {
+                        HandleSyntaxSwitch(0);
                     }
 
                     serialPort1.Close();
@@ -1051,7 +1057,7 @@ namespace SimpleSerial
                     {
                         using (myStream)
                         {
-                            System.IO.StreamReader configFile = new System.IO.StreamReader(openFileDialog1.InitialDirectory + openFileDialog1.FileName);
+                            System.IO.StreamReader configFile = new System.IO.StreamReader(myStream);
                             
 
                             // The line containing END is parsed like any other before the loop

@@ -600,7 +600,7 @@ namespace SimpleSerial
                     // is the value returned, and field 3 must hold END.
                     cmdresponse = System.Text.RegularExpressions.Regex.Split(readvalue, matchPattern);
 
-                    if (cmdresponse.Length < 1)
+                    if (cmdresponse.Length < 3)
                     {
                         // SkipCounter is shared by every retry reason in this loop. Values 0, 1
                         // and 2 continue, so the command is written at most four times before
@@ -818,6 +818,7 @@ namespace SimpleSerial
             Delay(200);
         }
 
+        serialPort1.ReadTimeout = timeout;
         return "error";
     }
 
@@ -865,6 +866,7 @@ namespace SimpleSerial
 
         }
 
+        serialPort1.ReadTimeout = readtimeout;
         return "error";
     }
 
@@ -911,6 +913,7 @@ namespace SimpleSerial
                 {
                     // Unlike SendCmdProgressBar, a reply with a failure marker ends the call at
                     // once, without resending.
+                    serialPort1.ReadTimeout = readtimeout;
                     return "error";
                 }
 
@@ -919,6 +922,7 @@ namespace SimpleSerial
 
         }
 
+        serialPort1.ReadTimeout = readtimeout;
         return "error";
     }
 
@@ -1118,12 +1122,12 @@ namespace SimpleSerial
             if (readvalue.Contains("ON"))
             {
                 FMULAB_bt_pwr.Text = FMULAB_bt_pwr.Items[0].ToString();
-                tb_btname.Enabled = true;
+                FMULAB_bt_name.Enabled = true;
             }
             else if (readvalue.Contains("OFF"))
             {
                 FMULAB_bt_pwr.Text = FMULAB_bt_pwr.Items[1].ToString();
-                tb_btname.Enabled = false;
+                FMULAB_bt_name.Enabled = false;
             }
             else
             {
@@ -1137,12 +1141,12 @@ namespace SimpleSerial
             if (readvalue.Contains("ON"))
             {
                 cb_bt_pwr.Text = cb_bt_pwr.Items[0].ToString();
-                FMULAB_bt_name.Enabled = true;
+                tb_btname.Enabled = true;
             }
             else if (readvalue.Contains("OFF"))
             {
                 cb_bt_pwr.Text = cb_bt_pwr.Items[1].ToString();
-                FMULAB_bt_name.Enabled = false;
+                tb_btname.Enabled = false;
             }
             else
             {
@@ -1654,12 +1658,13 @@ namespace SimpleSerial
 
         readvalue = SendCmd("pg option");
 
-        // Codes: CO 1, IO 2, IP 3, COX 4, CT 5. Any other reply gives 6 and shows " -".
+        // Codes: CO 1, IO 2, IP 3, COX 4, CT 5. Any other reply gives 6 and shows " -". "COX"
+        // also contains "CO", so the CO test excludes it.
         if (readvalue.Contains("IO"))
         {
             OptionID = 2;
         }
-        else if (readvalue.Contains("CO"))
+        else if (readvalue.Contains("CO") && !readvalue.Contains("COX"))
         {
             OptionID = 1;
         }

@@ -1083,7 +1083,7 @@ namespace SimpleSerial
             }
             string tempString = unitTemperatur.ToString();
             tempString=AddDecPoint(tempString, 1);
-            rtb_botleft.Text = tempString+"°C";
+            rtb_botleft.Text = tempString+GetTemperaturUnit();
         }
         private void GetLastWKD()
         {

@@ -104,9 +104,13 @@ namespace SimpleSerial
 
             value = HandleDecPoint(parameter, value);
             SendCmd("ps " + parameter + " " + value);
+            string sentParameter = parameter, sentValue = value;
 
             while (true)
             {
+                // Each pass starts again from the written form, which the switch below rewrites.
+                parameter = sentParameter;
+                value = sentValue;
                 if (Error_counter == 2)
                 {
                     SendCmd("ps " + parameter + " " + value);
@@ -168,6 +172,7 @@ namespace SimpleSerial
                     // Stored under the possibly rewritten name, so a "tempx" write lands in the
                     // "temp" cache entry.
                     UpdateUnitDataTable(parameter, value);
+                    serialPort1.ReadTimeout = TimeBuff;
                     return true;
                 }
                 // Worked count: the counter goes 0→1→…→5 over failed read-backs. The sixth failed
@@ -176,6 +181,7 @@ namespace SimpleSerial
                 if (Error_counter++ >= 5)
                 {
                     MessageBox.Show("Communication error RX!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    serialPort1.ReadTimeout = TimeBuff;
                     return false;
                 }
 

@@ -146,8 +146,9 @@ namespace SimpleSerial
             }
             if (CheckOptionFct(3) == 1)
             {
-                //Probe Temperature Offset
-                unitData.IO_Toffset = AddDecPoint(unitData.IO_Toffset, 1);
+                //Probe Temperature Offset, already formatted above on type 59
+                if (TypID != 59)
+                    unitData.IO_Toffset = AddDecPoint(unitData.IO_Toffset, 1);
                 //Level by temp value
                 unitData.IO_TLVL = AddDecPoint(unitData.IO_TLVL, 1);
                 unitData.IO_TLVLhyst = AddDecPoint(unitData.IO_TLVLhyst, 1);
@@ -207,10 +208,10 @@ namespace SimpleSerial
             unitData.errGmaxR = RemoveDecPoint(unitData.errGmaxR);
             unitData.errOminR = RemoveDecPoint(unitData.errOminR);
             unitData.errOmaxR = RemoveDecPoint(unitData.errOmaxR);
+            //Probe Temperature Offset, which type 59 formats with or without the option
+            unitData.IO_Toffset = RemoveDecPoint(unitData.IO_Toffset);
             if (CheckOptionFct(3) == 1)
             {
-                //Probe Temperature Offset
-                unitData.IO_Toffset = RemoveDecPoint(unitData.IO_Toffset);
                 //Level by temp value
                 unitData.IO_TLVL = RemoveDecPoint(unitData.IO_TLVL);
                 unitData.IO_TLVLhyst = RemoveDecPoint(unitData.IO_TLVLhyst);
@@ -324,7 +325,7 @@ namespace SimpleSerial
                     }
                     break;
                 default:
-                    return buffer;
+                    return negativ == 1 ? "-" + buffer : buffer;
             }
             // With zero decimals the digits are returned as they are.
             if (decpoint == 0)
@@ -537,8 +538,6 @@ namespace SimpleSerial
                 case "ie":
                 case "cal1":
                 case "cal2":
-                case "cal1_orp":
-                case "cal2_orp":
                     return decpoint_para;
                 case "gmaxw":
                 case "gminw":
@@ -566,6 +565,8 @@ namespace SimpleSerial
                     return 1;
                 case "st":
                 case "respdelay":
+                case "cal1_orp":
+                case "cal2_orp":
                 case "GMINWR":
                 case "GMAXWR":
                 case "OMINWR":

@@ -187,12 +187,19 @@ namespace SimpleSerial
         {
             // Polling is paused for the whole upload so timer ticks do not put their own commands
             // between the flpset lines. The bar starts at Maximum and counts down per changed
-            // field, and it is reset to 0 afterwards whether or not anything was sent.
+            // field, and it is reset to 0 afterwards whether or not anything was sent, and
+            // polling resumes, even when the port fails during the upload.
             timer1.Enabled = false;
             progress_readbuffer.Value = progress_readbuffer.Maximum;
-            CheckFlpValues();
-            progress_readbuffer.Value = 0;
-            timer1.Enabled = true;
+            try
+            {
+                CheckFlpValues();
+            }
+            finally
+            {
+                progress_readbuffer.Value = 0;
+                timer1.Enabled = true;
+            }
         }
 
         private void SaveFLPToolStripMenuItem_Click(object sender, EventArgs e)

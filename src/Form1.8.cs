@@ -369,10 +369,17 @@ namespace SimpleSerial
         }
         void ResizeCharA()
         {
-            // Int32.Parse throws on empty or non-numeric text. Both limits are capped at 1500, and
-            // the minimum has no lower bound.
-            Graph1ValueMin = Int32.Parse(YAxisMin1.Text);
-            Graph1ValueMax = Int32.Parse(YAxisMax1.Text);
+            // A box without a whole number keeps the limit in force and shows it again. Both limits
+            // are capped at 1500, and the minimum has no lower bound.
+            int value;
+            if (Int32.TryParse(YAxisMin1.Text, out value))
+                Graph1ValueMin = value;
+            else
+                YAxisMin1.Text = Convert.ToString(Graph1ValueMin);
+            if (Int32.TryParse(YAxisMax1.Text, out value))
+                Graph1ValueMax = value;
+            else
+                YAxisMax1.Text = Convert.ToString(Graph1ValueMax);
             if (Graph1ValueMax > 1500)
             {
                 Graph1ValueMax = 1500;
@@ -392,8 +399,15 @@ namespace SimpleSerial
         }
         void ResizeCharB()
         {
-            Graph2ValueMin = Int32.Parse(YAxisMin2.Text);
-            Graph2ValueMax = Int32.Parse(YAxisMax2.Text);
+            int value;
+            if (Int32.TryParse(YAxisMin2.Text, out value))
+                Graph2ValueMin = value;
+            else
+                YAxisMin2.Text = Convert.ToString(Graph2ValueMin);
+            if (Int32.TryParse(YAxisMax2.Text, out value))
+                Graph2ValueMax = value;
+            else
+                YAxisMax2.Text = Convert.ToString(Graph2ValueMax);
             if (Graph2ValueMax > 1500)
             {
                 Graph2ValueMax = 1500;
@@ -412,8 +426,15 @@ namespace SimpleSerial
         }
         void ResizeCharC()
         {
-            Graph3ValueMin = Int32.Parse(YAxisMin3.Text);
-            Graph3ValueMax = Int32.Parse(YAxisMax3.Text);
+            int value;
+            if (Int32.TryParse(YAxisMin3.Text, out value))
+                Graph3ValueMin = value;
+            else
+                YAxisMin3.Text = Convert.ToString(Graph3ValueMin);
+            if (Int32.TryParse(YAxisMax3.Text, out value))
+                Graph3ValueMax = value;
+            else
+                YAxisMax3.Text = Convert.ToString(Graph3ValueMax);
             if (Graph3ValueMax > 1500)
             {
                 Graph3ValueMax = 1500;
@@ -464,7 +485,12 @@ namespace SimpleSerial
             // shifted while they are being swapped. It must be cleared again at the end.
             blockCharArraysForChange = true;
 
-            pValue = Int32.Parse(measPoints.Text);
+            // A count that is no whole number leaves the arrays as they are.
+            if (!Int32.TryParse(measPoints.Text, out pValue))
+            {
+                blockCharArraysForChange = false;
+                return;
+            }
 
             // The point count is clamped to 10..5000. Any entry of 10 or less gives 10.
             if (pValue > 5000)
@@ -575,6 +601,7 @@ namespace SimpleSerial
                 {
                     tempMaxValue = 0;
                     progress_readbuffer.Value = tempMaxValue;
+                    serialPort1.ReadTimeout = oldTO;
                     return false;
                 }
                 else
@@ -607,6 +634,7 @@ namespace SimpleSerial
                     {
                         tempMaxValue = 0;
                         progress_readbuffer.Value = tempMaxValue;
+                        serialPort1.ReadTimeout = oldTO;
                         return false;
                     }
                     else
@@ -618,6 +646,7 @@ namespace SimpleSerial
                     if (OKcount++ > calibTimeout)
                     {
                         progress_readbuffer.Value = 0;
+                        serialPort1.ReadTimeout = oldTO;
                         return false;
                     }
                 }
@@ -631,6 +660,7 @@ namespace SimpleSerial
                     return true;
                 }
             }
+            serialPort1.ReadTimeout = oldTO;
             return false;
         }
         private void Button_cal1_FWC_Click(object sender, EventArgs e)
@@ -957,7 +987,7 @@ namespace SimpleSerial
             // "tt" appends the culture's AM/PM designator, which some cultures leave empty.
             currentDateTime = DateTime.Today.ToString("dd-MM-yyyy-") + String.Format("{0:HH-mm-sstt}", DateTime.Now);
 
-            saveFileDialog1.Filter = "config files (*.log)|*.cnf|All files (*.*)|*.*";
+            saveFileDialog1.Filter = "log files (*.log)|*.log|All files (*.*)|*.*";
             // Index 2 preselects "All files", so the suggested .log name is kept.
             saveFileDialog1.FilterIndex = 2;
             saveFileDialog1.RestoreDirectory = true;

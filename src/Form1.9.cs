@@ -102,11 +102,13 @@ namespace SimpleSerial
                     if (!minValueChanged && maxValueChanged != false)
                     {
                         minValue24h = maxValue24h;
+                        minValueChanged = true;
                     }
                     //b) only the min value is assigned
                     else if (minValueChanged && !maxValueChanged)
                     {
                         maxValue24h = minValue24h;
+                        maxValueChanged = true;
                     }
 
 
@@ -120,7 +122,10 @@ namespace SimpleSerial
                 }
             }
             catch
-            { };
+            {
+                // A reply that is missing or no number ends the reading; the chart keeps what came.
+                MessageBox.Show("Communication error RX!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            };
 
             progress_readbuffer.Value = 0;
 
@@ -180,7 +185,7 @@ namespace SimpleSerial
             double val24 = new double();
 
             //Y_min_value
-            val24 = (int)minValue24h;
+            val24 = Math.Floor(minValue24h);
             // For min 3.7 and max 8.2, the bounds become 2.5 and 9.
             val24 -= 0.5;
             chart_24hLog.ChartAreas[0].AxisY.Minimum = val24;
@@ -195,10 +200,13 @@ namespace SimpleSerial
 
         private void Set24hLogYaxisManual_Click(object sender, EventArgs e)
         {
-            // Double.Parse throws if either text box does not hold a number in the current
-            // culture.
-            chart_24hLog.ChartAreas[0].AxisY.Minimum = Double.Parse(y_axisMin24h.Text);
-            chart_24hLog.ChartAreas[0].AxisY.Maximum = Double.Parse(y_axisMax24h.Text);
+            // A text box that does not hold a number in the current culture leaves its bound as
+            // it is.
+            double value;
+            if (Double.TryParse(y_axisMin24h.Text, out value))
+                chart_24hLog.ChartAreas[0].AxisY.Minimum = value;
+            if (Double.TryParse(y_axisMax24h.Text, out value))
+                chart_24hLog.ChartAreas[0].AxisY.Maximum = value;
 
             //resize
             chart_24hLog.ChartAreas[0].RecalculateAxesScale();

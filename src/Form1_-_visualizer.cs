@@ -429,6 +429,10 @@ namespace SimpleSerial
 				boxWarOffsetMax.Visible = true;
 				boxErrOffsetMin.Visible = true;
 				boxErrOffsetMax.Visible = true;
+				label134.Visible = true;
+				label141.Visible = true;
+				label126.Visible = true;
+				label127.Visible = true;
 				unitData.warOmax = SendCmd("pg OMAXW"); progress_readbuffer.Value--;
 				unitData.warOmin = SendCmd("pg OMINW"); progress_readbuffer.Value--;
 				unitData.errOmax = SendCmd("pg OMAXE"); progress_readbuffer.Value--;

@@ -15,7 +15,7 @@ def parse_args():
     p.add_argument("--typid", default="31")
     p.add_argument("--typ", default="1", choices=["1", "2", "3", "4"])
     p.add_argument("--subtyp", default="1", choices=["1", "2", "3", "4"])
-    p.add_argument("--option", default="NONE", choices=["NONE", "IO", "CO", "IP", "CT"])
+    p.add_argument("--option", default="NONE", choices=["NONE", "IO", "CO", "IP", "CT", "COX"])
     p.add_argument("--adapter", default="1")
     p.add_argument("--fw", default="6.2.0")
     p.add_argument("--mode", default="MAN", choices=["MAN", "AUTO", "EDIT"])
@@ -25,6 +25,7 @@ def parse_args():
     p.add_argument("--stact", default="0")
     p.add_argument("--k", default="OFF", choices=["ON", "OFF"])
     p.add_argument("--log")
+    p.add_argument("--ignore", default="", help="a busy unit: the first ps write of this parameter gets no answer")
     return p.parse_args()
 
 
@@ -88,6 +89,7 @@ class Device:
         self.out = []
         self.seq = 0
         self.log = open(a.log, "a") if a.log else None
+        self.ignore = a.ignore.lower()
 
     # output queue: (due time, sequence, bytes), so delayed lines do not hold up prompt answers
     def send(self, text, delay=0.0):
@@ -136,7 +138,9 @@ class Device:
             return t.replace(minute=t.minute - t.minute % 15, second=0).strftime("%d.%m.%y/%H:%M:%S")
         if key == "log":
             i, self.log_index = self.log_index, (self.log_index + 1) % 97
-            base, amplitude = {"1": (700, 40), "2": (250, 30)}.get(self.unit(), (250, 20))
+            if self.unit() == "2":  # a redox potential drifting up over the day
+                return "%d" % (220 + i)
+            base, amplitude = {"1": (700, 40)}.get(self.unit(), (250, 20))
             return "%d" % (base + amplitude * math.sin(2 * math.pi * i / 96))
         return None
 
@@ -168,6 +172,9 @@ class Device:
         if time.time() < self.boot_until:
             return
         words = cmd.split(" ")
+        if words[0] == "ps" and len(words) > 1 and words[1].lower() == self.ignore:
+            self.ignore = ""
+            return
         if cmd == "":
             if self.pages:
                 self.send("\r\n")

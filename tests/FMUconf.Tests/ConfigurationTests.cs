@@ -21,10 +21,11 @@ namespace FMUconf.Tests
         }
 
         [Theory]
-        [InlineData("--typ 1 --adapter 1", "tabPage10,tabPage2,tabPage3,tabPage1,tabPage4,tabPage11,tabPage6", "Debug User", "cunittype=pH;tb_cal1=7,00;tb_grad_akt=98,50")]
+        [InlineData("--typ 1 --adapter 1 --option COX", "tabPage10,tabPage2,tabPage3,tabPage1,tabPage4,tabPage11,tabPage6", "Debug User", "cunittype=pH;tb_cal1=7,00;tb_grad_akt=98,50;mB_optionID=COX")]
         [InlineData("--typ 2 --adapter 4 --option CO --fw 6.1.0", "tabPage10,tabPage2,tabPage3,tabPage1,tabPage11,tabPage6", "OEM User", "cunittype=Redox;StromFkt=4-20;mB_SATime=30")]
         [InlineData("--typ 4 --subtyp 2 --adapter 2 --option IO", "tabPage10,tabPage2,tabPage3,tabPage11,tabPage6,tabPage9", "Config User", "cunittype=LF-2;tb_tc=2,0;IO_din=Low active")]
         [InlineData("--typ 3 --adapter 10 --option IP --bt on", "tabPage10,tabPage2,tabPage3,tabPage11,tabPage6,tabPage9", "Bluetooth user", "cunittype=TEMP;tb_spup=60,0;tb_lan_ip=192.168.1.10;tb_btname=Unit_BT")]
+        
         public void J6_DownloadFillsTheFormAndThePagesOfTheAccessLevel(string arguments, string pages, string level, string fields)
         {
             using (var device = new Device(arguments))
@@ -88,6 +89,11 @@ namespace FMUconf.Tests
                     Assert.Equal("TEMP", Ui.Text(form, "cB_measB"));
                     Assert.Equal("1,5", Ui.Text(form, "FMULAB_TEMP"));
                     Assert.Equal("30,0", Ui.Text(form, "FMULAB_TEMP_COMP"));
+
+                    // A second upload formats the offset the first one left formatted only once.
+                    Ui.SetText(form, "usrtxt", "Tank_2");
+                    Ui.Click(form, "ButtonUpload_Click");
+                    Assert.Equal("1,5", Ui.Text(form, "FMULAB_TEMP"));
                     AssertNoErrors();
                 }
                 finally
@@ -100,7 +106,7 @@ namespace FMUconf.Tests
         [Fact]
         public void J8_UploadSendsChangedFieldsResetsForLanguageAndRefusesMistakes()
         {
-            using (var device = new Device("--typ 4 --option IP"))
+            using (var device = new Device("--typ 4 --option IP --ignore lanip"))
             {
                 Form1 form = Ui.Connect(device);
                 try
@@ -118,7 +124,9 @@ namespace FMUconf.Tests
                     Assert.Contains("ps spup 1200", received);
                     Assert.Contains("ps splow 400", received);
                     Assert.Equal("ps tc 30", received.First(line => line.StartsWith("ps tc")));
-                    Assert.Contains("ps lanip 192 168 1 20", received);
+                    // The unit missed the first write: it is sent again in the same form.
+                    Assert.Equal(2, received.Count(line => line.StartsWith("ps lanip")));
+                    Assert.All(received.Where(line => line.StartsWith("ps lanip")), line => Assert.Equal("ps lanip 192 168 1 20", line));
                     Assert.Contains("ps lang 1", received);
                     Assert.Contains("xx", received);
                     Assert.DoesNotContain(received, line => line.StartsWith("ps respdelay"));

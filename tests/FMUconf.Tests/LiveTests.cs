@@ -31,7 +31,7 @@ namespace FMUconf.Tests
         [Fact]
         public void J14_LiveValuesErrorsAndDigitalInputFollowTheUnit()
         {
-            using (var device = new Device("--option IO --mode MAN --k ON --errors 801 --warnings 201 --stact 120"))
+            using (var device = new Device("--option IO --mode MAN --k ON --errors 801 --warnings 201 --stact 120 --ignore ifu"))
             {
                 Form1 form = Ui.Connect(device);
                 try
@@ -55,8 +55,12 @@ namespace FMUconf.Tests
                     // The input turned high active: the same input state now shows the other symbol.
                     ComboBox function = Control<ComboBox>(form, "IO_din");
                     Ui.Run(() => function.SelectedIndex = 0);
+                    // The current output to 0-20 mA, whose first write the unit misses: it is sent again.
+                    Ui.Run(() => Control<ComboBox>(form, "StromFkt").SelectedItem = "0-20");
                     Ui.Click(form, "ButtonUpload_Click");
                     Assert.Contains("ps din ALARM_H", device.Received);
+                    Assert.Equal(new[] { "ps ifu 1", "ps ifu 1" }, device.Received.Where(line => line.StartsWith("ps ifu")));
+                    Assert.Equal("0-20", Ui.Text(form, "StromFkt"));
                     Assert.True(Ui.WaitUntil(() => ((Bitmap)din.Image).GetPixel(16, 16) == off));
                     Assert.Empty(Ui.Run(() => Ui.Messages.Skip(messages).Where(message => message.StartsWith("exception")).ToArray()));
                 }
@@ -94,6 +98,11 @@ namespace FMUconf.Tests
                     Ui.Click(form, "setMeasInterval_Click");
                     Assert.Equal(1500, Ui.Run(() => Ui.Get<Timer>(form, "timer2_logger").Interval));
                     Assert.True(Ui.WaitUntil(() => points(0).Length == 19));
+                    // A count that is no number changes nothing, and the charts go on.
+                    Ui.SetText(form, "measPoints", "");
+                    Ui.Click(form, "setMeasPoints_Click");
+                    Ui.Run(() => Ui.Get<double[]>(form, "MeasArrayPH")[17] = 9999);
+                    Assert.True(Ui.WaitUntil(() => Ui.Get<double[]>(form, "MeasArrayPH")[17] != 9999 && points(0).Length == 19));
 
                     // Clear refills the chart with the current reading.
                     Ui.Run(() => Ui.Get<double[]>(form, "MeasArrayORP")[0] = 9999);
@@ -107,6 +116,13 @@ namespace FMUconf.Tests
                     Assert.True(Ui.WaitUntil(() => AxisY(form, "MeasChart").Minimum == 9 && AxisY(form, "MeasChart").Maximum == 10));
                     Ui.Run(() => Control<CheckBox>(form, "cB_A").Checked = true);
                     Assert.True(Ui.WaitUntil(() => double.IsNaN(AxisY(form, "MeasChart").Maximum) && !Control<Control>(form, "YAxisMin1").Enabled));
+                    // Autoscale off with an empty limit box: the limit in force comes back, and the charts go on.
+                    Ui.SetText(form, "YAxisMin1", "");
+                    Ui.Run(() => Control<CheckBox>(form, "cB_A").Checked = false);
+                    Assert.True(Ui.WaitUntil(() => Ui.Text(form, "YAxisMin1") == "9" && AxisY(form, "MeasChart").Minimum == 9));
+                    Ui.SetText(form, "measPoints", "30");
+                    Ui.Click(form, "setMeasPoints_Click");
+                    Assert.True(Ui.WaitUntil(() => points(0).Length == 29));
 
                     Ui.Click(form, "stopChart_Click");
                     double[] stopped = points(0);
@@ -187,6 +203,28 @@ namespace FMUconf.Tests
                     Ui.Run(() => { Control<Control>(form, "y_axisMin24h").Text = "6"; Control<Control>(form, "y_axisMax24h").Text = "9"; });
                     Ui.Click(form, "Set24hLogYaxisManual_Click");
                     Assert.Equal(new[] { 6.0, 9 }, new[] { AxisY(form, "chart_24hLog").Minimum, AxisY(form, "chart_24hLog").Maximum });
+                    Ui.Run(() => { Control<Control>(form, "y_axisMin24h").Text = ""; Control<Control>(form, "y_axisMax24h").Text = "10"; });
+                    Ui.Click(form, "Set24hLogYaxisManual_Click");
+                    Assert.Equal(new[] { 6.0, 10 }, new[] { AxisY(form, "chart_24hLog").Minimum, AxisY(form, "chart_24hLog").Maximum });
+                }
+                finally
+                {
+                    Ui.Close(form);
+                }
+            }
+            // A redox unit whose log only rises, then a reload after the unit is gone.
+            using (var device = new Device("--typ 2"))
+            {
+                Form1 form = Ui.Connect(device);
+                try
+                {
+                    Ui.Click(form, "buttonReload24hLog_Click");
+                    Assert.Equal("220", Ui.Text(form, "minValue24hLOG"));
+                    Assert.Equal("315", Ui.Text(form, "maxValue24hLOG"));
+                    device.Dispose();
+                    int count = Ui.Run(() => Ui.Messages.Count);
+                    Ui.Click(form, "buttonReload24hLog_Click");
+                    Assert.Equal("Communication error RX!", Ui.Run(() => Ui.Messages.Skip(count).FirstOrDefault()));
                 }
                 finally
                 {

@@ -275,6 +275,23 @@ namespace FMUconf.Tests
                     File.Delete(file);
                 }
             }
+            // A unit on older firmware unplugged during the upload: the bar is reset and polling goes on.
+            using (var device = new Device("--fw 4.9.0"))
+            {
+                Form1 form = Ui.Connect(device);
+                try
+                {
+                    Quiet(form);
+                    device.Dispose();
+                    Ui.SetText(form, "maskedTextBox16", "60.00");
+                    Assert.NotNull(Record.Exception(() => Ui.Click(form, "Flp_upload_Click")));
+                    Assert.True(Ui.Run(() => Ui.Get<Timer>(form, "timer1").Enabled && Ui.Get<ProgressBar>(form, "progress_readbuffer").Value == 0));
+                }
+                finally
+                {
+                    Ui.Close(form);
+                }
+            }
         }
 
         [Fact]
