@@ -797,8 +797,6 @@ namespace SimpleSerial
                     if (CheckAutoDetect() == true)
                     {
                         devID = GetDeviceID();
-                        // Syntax is switched off before the port closes.
-                        HandleSyntaxSwitch(0);
                         // A device ID containing "false" counts as no ID, and the entry keeps the
                         // plain port name.
                         if (devID.Contains("false") == false)
@@ -817,11 +815,9 @@ namespace SimpleSerial
                             }
                         }
                     }
-                    else
-                    {
-                        HandleSyntaxSwitch(0);
-                    }
 
+                    // Syntax is switched off before the port closes.
+                    HandleSyntaxSwitch(0);
                     serialPort1.Close();
 
                     UnitConnected = false;

@@ -367,19 +367,22 @@ namespace SimpleSerial
 
             taskChartRunning = false;
         }
+        /// <summary>
+        /// The whole number in the box, or, when it holds none, the limit in force, shown again.
+        /// </summary>
+        int AxisLimit(MaskedTextBox box, int limit)
+        {
+            if (Int32.TryParse(box.Text, out int value))
+                return value;
+            box.Text = Convert.ToString(limit);
+            return limit;
+        }
         void ResizeCharA()
         {
-            // A box without a whole number keeps the limit in force and shows it again. Both limits
-            // are capped at 1500, and the minimum has no lower bound.
-            int value;
-            if (Int32.TryParse(YAxisMin1.Text, out value))
-                Graph1ValueMin = value;
-            else
-                YAxisMin1.Text = Convert.ToString(Graph1ValueMin);
-            if (Int32.TryParse(YAxisMax1.Text, out value))
-                Graph1ValueMax = value;
-            else
-                YAxisMax1.Text = Convert.ToString(Graph1ValueMax);
+            // A box without a whole number keeps the limit in force (AxisLimit). Both limits are
+            // capped at 1500, and the minimum has no lower bound.
+            Graph1ValueMin = AxisLimit(YAxisMin1, Graph1ValueMin);
+            Graph1ValueMax = AxisLimit(YAxisMax1, Graph1ValueMax);
             if (Graph1ValueMax > 1500)
             {
                 Graph1ValueMax = 1500;
@@ -399,15 +402,8 @@ namespace SimpleSerial
         }
         void ResizeCharB()
         {
-            int value;
-            if (Int32.TryParse(YAxisMin2.Text, out value))
-                Graph2ValueMin = value;
-            else
-                YAxisMin2.Text = Convert.ToString(Graph2ValueMin);
-            if (Int32.TryParse(YAxisMax2.Text, out value))
-                Graph2ValueMax = value;
-            else
-                YAxisMax2.Text = Convert.ToString(Graph2ValueMax);
+            Graph2ValueMin = AxisLimit(YAxisMin2, Graph2ValueMin);
+            Graph2ValueMax = AxisLimit(YAxisMax2, Graph2ValueMax);
             if (Graph2ValueMax > 1500)
             {
                 Graph2ValueMax = 1500;
@@ -426,15 +422,8 @@ namespace SimpleSerial
         }
         void ResizeCharC()
         {
-            int value;
-            if (Int32.TryParse(YAxisMin3.Text, out value))
-                Graph3ValueMin = value;
-            else
-                YAxisMin3.Text = Convert.ToString(Graph3ValueMin);
-            if (Int32.TryParse(YAxisMax3.Text, out value))
-                Graph3ValueMax = value;
-            else
-                YAxisMax3.Text = Convert.ToString(Graph3ValueMax);
+            Graph3ValueMin = AxisLimit(YAxisMin3, Graph3ValueMin);
+            Graph3ValueMax = AxisLimit(YAxisMax3, Graph3ValueMax);
             if (Graph3ValueMax > 1500)
             {
                 Graph3ValueMax = 1500;

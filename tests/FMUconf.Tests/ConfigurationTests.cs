@@ -25,7 +25,6 @@ namespace FMUconf.Tests
         [InlineData("--typ 2 --adapter 4 --option CO --fw 6.1.0", "tabPage10,tabPage2,tabPage3,tabPage1,tabPage11,tabPage6", "OEM User", "cunittype=Redox;StromFkt=4-20;mB_SATime=30")]
         [InlineData("--typ 4 --subtyp 2 --adapter 2 --option IO", "tabPage10,tabPage2,tabPage3,tabPage11,tabPage6,tabPage9", "Config User", "cunittype=LF-2;tb_tc=2,0;IO_din=Low active")]
         [InlineData("--typ 3 --adapter 10 --option IP --bt on", "tabPage10,tabPage2,tabPage3,tabPage11,tabPage6,tabPage9", "Bluetooth user", "cunittype=TEMP;tb_spup=60,0;tb_lan_ip=192.168.1.10;tb_btname=Unit_BT")]
-        
         public void J6_DownloadFillsTheFormAndThePagesOfTheAccessLevel(string arguments, string pages, string level, string fields)
         {
             using (var device = new Device(arguments))
