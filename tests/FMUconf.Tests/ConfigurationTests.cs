@@ -9,6 +9,12 @@ namespace FMUconf.Tests
 {
     public class ConfigurationTests
     {
+        /// <summary>Each test starts with no recorded messages, so AssertNoErrors sees only its own.</summary>
+        public ConfigurationTests()
+        {
+            Ui.Run(() => Ui.Messages.Clear());
+        }
+
         static string Pages(Form1 form)
         {
             TabControl tabs = Ui.Get<TabControl>(form, "tabControl1");
