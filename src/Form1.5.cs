@@ -55,11 +55,11 @@ namespace SimpleSerial
         /// </summary>
         private bool CheckParameterValueRange(string parameter, string value)
         {
-            int d = 0, l = 0, il = 0;
+            int number = 0, min = 0, max = 0;
 
             try
             {
-                d = Int32.Parse(value);
+                number = Int32.Parse(value);
             }
             catch (Exception ex)
             {
@@ -68,17 +68,17 @@ namespace SimpleSerial
             switch (parameter)
             {
                 case "respdelay":
-                    l = 0;
-                    il = 60;
+                    min = 0;
+                    max = 60;
                     break;
             }
 
-            if (d > il)
+            if (number > max)
             {
                 return false;
             }
 
-            if (d < l)
+            if (number < min)
             {
                 return false;
             }
@@ -210,8 +210,8 @@ namespace SimpleSerial
 
         /// <summary>
         /// Uploads changed set points so that the device never holds a lower set point at or above
-        /// the upper one. splowprev holds the device's current upper value and spupprev its current
-        /// lower value. A new lower value is sent only while it stays below the current upper, and
+        /// the upper one. spupprev and splowprev hold the device's current upper and lower
+        /// values. A new lower value is sent only while it stays below the current upper, and
         /// a new upper only while it stays above the current lower. Returns false when nothing
         /// changed, when the entered pair breaks splow &lt; spup, or after 22 passes.
         /// </summary>
@@ -226,8 +226,8 @@ namespace SimpleSerial
 
             bool spup_ischanged = false;
             bool splow_ischanged = false;
-            bool onlyspup_ischanged = false;
-            bool onlysplow_ischanged = false;
+            bool spup_done = false;
+            bool splow_done = false;
             bool correct_sp = true;
 
             int Attempts = 0;
@@ -238,9 +238,9 @@ namespace SimpleSerial
             }
             else
             {
-                // An unchanged field needs no upload, so its "only…" flag starts true. The loop
+                // An unchanged field needs no upload, so its "…_done" flag starts true. The loop
                 // exit at the bottom then waits only for the changed fields.
-                onlyspup_ischanged = true;
+                spup_done = true;
             }
 
             if (String.Compare(tb_splow.Text, unitData.splow, false) != 0)
@@ -249,7 +249,7 @@ namespace SimpleSerial
             }
             else
             {
-                onlysplow_ischanged = true;
+                splow_done = true;
             }
 
             if (spup_ischanged | splow_ischanged)    //If whaterver data was changed then change_spcheck was true
@@ -288,22 +288,22 @@ namespace SimpleSerial
 
             try
             {
-                splowprev = Double.Parse(temp);
+                spupprev = Double.Parse(temp);
             }
             catch (Exception ex)
             {
-                splowprev = 0;
+                spupprev = 0;
             }
 
             temp = RemoveDecPoint(unitData.splow);                  //unit data has no decpoint and must be changed
 
             try
             {
-                spupprev = Double.Parse(temp);
+                splowprev = Double.Parse(temp);
             }
             catch (Exception ex)
             {
-                spupprev = 0;
+                splowprev = 0;
             }
 
 
@@ -342,25 +342,25 @@ namespace SimpleSerial
             {
                 if (splow_ischanged)
                 {
-                    if (splow < splowprev)
+                    if (splow < spupprev)
                     {
                         SendParameterUpdate("splow", tb_splow.Text);
-                        spupprev = splow;
-                        onlysplow_ischanged = true;
+                        splowprev = splow;
+                        splow_done = true;
                     }
                 }
 
                 if (spup_ischanged)
                 {
-                    if (spup > spupprev)
+                    if (spup > splowprev)
                     {
                         SendParameterUpdate("spup", tb_spup.Text);
-                        splowprev = spup;
-                        onlyspup_ischanged = true;
+                        spupprev = spup;
+                        spup_done = true;
                     }
                 }
 
-                if (onlyspup_ischanged & onlysplow_ischanged)
+                if (spup_done & splow_done)
                 {
                     break;
                 }
@@ -394,8 +394,8 @@ namespace SimpleSerial
 
             bool ib_ischanged = false;
             bool ie_ischanged = false;
-            bool onlyib_ischanged = false;
-            bool onlyie_ischanged = false;
+            bool ib_done = false;
+            bool ie_done = false;
             bool correct_sp = true;
 
             if (String.Compare(tb_ie.Text, unitData.ie, false) != 0)
@@ -404,7 +404,7 @@ namespace SimpleSerial
             }
             else
             {
-                onlyie_ischanged = true;
+                ie_done = true;
             }
 
             if (String.Compare(tb_ib.Text, unitData.ib, false) != 0)
@@ -413,7 +413,7 @@ namespace SimpleSerial
             }
             else
             {
-                onlyib_ischanged = true;
+                ib_done = true;
             }
 
             if (ib_ischanged | ie_ischanged)    //If whaterver data was changed then change_spcheck was true
@@ -504,7 +504,7 @@ namespace SimpleSerial
                     {
                         SendParameterUpdate("ib", tb_ib.Text);
                         ibprev = ib;
-                        onlyib_ischanged = true;
+                        ib_done = true;
                     }
                 }
 
@@ -514,11 +514,11 @@ namespace SimpleSerial
                     {
                         SendParameterUpdate("ie", tb_ie.Text);
                         ieprev = ie;
-                        onlyie_ischanged = true;
+                        ie_done = true;
                     }
                 }
 
-                if (onlyib_ischanged & onlyie_ischanged)
+                if (ib_done & ie_done)
                 {
                     break;
                 }
@@ -1285,7 +1285,7 @@ namespace SimpleSerial
 
             bool changeTempOffset = false;
 
-            bool changeTempService = false;
+            bool changeServiceTimer = false;
             bool changeServiceTime = false;
 
             progress_readbuffer.Value = progress_readbuffer.Maximum;
@@ -1443,7 +1443,7 @@ namespace SimpleSerial
             {
                 SetServiceTimer();
                 GetServiceTimer();
-                changeTempService = true;
+                changeServiceTimer = true;
             }
             progress_readbuffer.Value -= 1;
 
@@ -1456,7 +1456,7 @@ namespace SimpleSerial
 
             if (change_usrtxt || change_btname ||
                 changeMeasA || changeMeasB || changeMeasC || changeTempComp || changeTempType || changeTempOffset ||
-                change_intensity || change_language || change_LANIP || change_LANGW || change_LANNM || changeTempService || changeServiceTime)
+                change_intensity || change_language || change_LANIP || change_LANGW || change_LANNM || changeServiceTimer || changeServiceTime)
             {
                 RemoveDecpointsFromTable();
                 AddDecpointsToTable();

@@ -421,11 +421,11 @@ namespace SimpleSerial
         /// </summary>
         private bool CheckTerminalResponsiveness()
         {
-            int xbb = 0;
-            // xbb is tested before it is incremented, so the loop runs at most 21 times, about 4.2
+            int attempt = 0;
+            // attempt is tested before it is incremented, so the loop runs at most 21 times, about 4.2
             // s of delay. An empty read fails at once without a retry; only a non-empty reply
             // without "SWVersion" is retried.
-            while (xbb++ <= 20)
+            while (attempt++ <= 20)
             {
                 try
                 {
@@ -802,7 +802,7 @@ namespace SimpleSerial
 
         private bool stopTimerTask()
         {
-            int ccc = 0;
+            int waitCount = 0;
             int nrBreakOfMeasTask = 30;//100ms*30
             Console.Write("stop task");
             // A nonzero counter means the device missed at least one availability check. In that
@@ -825,11 +825,11 @@ namespace SimpleSerial
                 //delay till no task is open or 3sec::
                 while (true)
                 {
-                    // ccc counts from 0 and the wait gives up once it passes 30. Each flag is
+                    // waitCount counts from 0 and the wait gives up once it passes 30. Each flag is
                     // therefore polled at most 31 times at 100 ms, about 3.1 s, and the six waits
                     // in a row can take about 18.6 s. A timeout only logs its "tt" marker and
                     // moves on, so true is returned even if a task is still flagged.
-                    if (ccc++ > nrBreakOfMeasTask)
+                    if (waitCount++ > nrBreakOfMeasTask)
                     {
                         Console.WriteLine("tt6");
                         break;
@@ -838,11 +838,11 @@ namespace SimpleSerial
                         break;
                     Delay(100);
                 }
-                ccc= 0;
+                waitCount= 0;
 
                 while (true)
                 {
-                    if (ccc++ > nrBreakOfMeasTask)
+                    if (waitCount++ > nrBreakOfMeasTask)
                     {
                         Console.WriteLine("tt1");
                         break;
@@ -851,10 +851,10 @@ namespace SimpleSerial
                         break;
                     Delay(100);
                 }
-                ccc = 0;
+                waitCount = 0;
                 while (true)
                 {
-                    if (ccc++ > nrBreakOfMeasTask)
+                    if (waitCount++ > nrBreakOfMeasTask)
                     {
                         Console.WriteLine("tt2");
                         break;
@@ -863,10 +863,10 @@ namespace SimpleSerial
                         break;
                     Delay(100);
                 }
-                ccc = 0;
+                waitCount = 0;
                 while (true)
                 {
-                    if (ccc++ > nrBreakOfMeasTask)
+                    if (waitCount++ > nrBreakOfMeasTask)
                     {
                         Console.WriteLine("tt3");
                         break;
@@ -875,10 +875,10 @@ namespace SimpleSerial
                         break;
                     Delay(100);
                 }
-                ccc = 0;
+                waitCount = 0;
                 while (true)
                 {
-                    if (ccc++ > nrBreakOfMeasTask)
+                    if (waitCount++ > nrBreakOfMeasTask)
                     {
                         Console.WriteLine("tt4");
                         break;
@@ -887,10 +887,10 @@ namespace SimpleSerial
                         break;
                     Delay(100);
                 }
-                ccc = 0;
+                waitCount = 0;
                 while (true)
                 {
-                    if (ccc++ > nrBreakOfMeasTask)
+                    if (waitCount++ > nrBreakOfMeasTask)
                     {
                         Console.WriteLine("tt5");
                         break;
@@ -899,7 +899,7 @@ namespace SimpleSerial
                         break;
                     Delay(100);
                 }
-                ccc = 0;
+                waitCount = 0;
                 return true;//every task is ended
             }
         }

@@ -26,11 +26,11 @@ namespace SimpleSerial
                 measvalue_ph = SendCmd("pg meas_ph");
                 measvalue_orp = SendCmd("pg meas_orp");
                 measvalue_temp = SendCmd("pg meas_temp");
-                if (MeasChartClear == false)
+                if (MeasChartFilled == false)
                 {
                     // After a clear, every slot except the last is filled with the current
                     // reading, so the chart starts flat at the live value instead of rising from
-                    // zero. If a parse fails, MeasChartClear stays false and the fill is retried
+                    // zero. If a parse fails, MeasChartFilled stays false and the fill is retried
                     // on the next poll.
                     for (Int32 i = 0; i < MeasArrayPH.Length - 1; i++)
                     {
@@ -38,7 +38,7 @@ namespace SimpleSerial
                         MeasArrayORP[i] = double.Parse(measvalue_orp);//orp wert
                         MeasArrayTEMP[i] = (double.Parse(measvalue_temp)) / 10;//temp/10 bei 25.0°C ist wert 250
                     }
-                    MeasChartClear = true;
+                    MeasChartFilled = true;
                 }
             }
             catch
@@ -528,7 +528,7 @@ namespace SimpleSerial
         }
 
         /// <summary>
-        /// Zeroes every slot except the last. Resetting MeasChartClear makes the next poll refill
+        /// Zeroes every slot except the last. Resetting MeasChartFilled makes the next poll refill
         /// the chart with the current reading.
         /// </summary>
         private void ClearChart_Click(object sender, EventArgs e)
@@ -540,8 +540,7 @@ namespace SimpleSerial
                 MeasArrayORP[i] = 0;
                 MeasArrayTEMP[i] = 0;
             }
-            MeasChartClear = false;
-            MeasChartClear = false;
+            MeasChartFilled = false;
 
             blockCharArraysForChange = false;
         }

@@ -137,10 +137,10 @@ namespace SimpleSerial
             foreach (string timestamp in xAxisLabels_array)
             {
                 //label custom
-                System.Windows.Forms.DataVisualization.Charting.CustomLabel firstHour = new System.Windows.Forms.DataVisualization.Charting.CustomLabel(rangeAixslabel, rangeAixslabelRight, timestamp, 0, System.Windows.Forms.DataVisualization.Charting.LabelMarkStyle.None);
+                System.Windows.Forms.DataVisualization.Charting.CustomLabel hourLabel = new System.Windows.Forms.DataVisualization.Charting.CustomLabel(rangeAixslabel, rangeAixslabelRight, timestamp, 0, System.Windows.Forms.DataVisualization.Charting.LabelMarkStyle.None);
 
                 //adding customLabel to axisX
-                chart_24hLog.ChartAreas[0].AxisX.CustomLabels.Add(firstHour);
+                chart_24hLog.ChartAreas[0].AxisX.CustomLabels.Add(hourLabel);
 
                 //adding another label
                 rangeAixslabel += 24;

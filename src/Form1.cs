@@ -233,7 +233,7 @@ namespace SimpleSerial
         int FWCremoteCal2 = 0;
 
         bool MeasChartStart = false;
-        bool MeasChartClear = false;
+        bool MeasChartFilled = false;
         bool MeasOngoing = false;
         bool MeasLogging = false;
         int aliveCounter = 0;
@@ -568,9 +568,9 @@ namespace SimpleSerial
         private System.Windows.Forms.MaskedTextBox YAxisMax2;
         private System.Windows.Forms.Label label106;
         private System.Windows.Forms.MaskedTextBox YAxisMin1;
-        private System.Windows.Forms.Label YAxisMin1sdgh;
+        private System.Windows.Forms.Label labelYAxisMin1;
         private System.Windows.Forms.MaskedTextBox YAxisMax1;
-        private System.Windows.Forms.Label YAxisMax;
+        private System.Windows.Forms.Label labelYAxisMax1;
         private System.Windows.Forms.Label label_measC;
         private System.Windows.Forms.Label label_measB;
         private System.Windows.Forms.Label label_measA;
