@@ -578,15 +578,13 @@ namespace SimpleSerial
         private bool CheckAutoDetect()
         {
             int counter = 0;
-            int Versioncheck;
             // counter++ <= 5 allows six tries, each waiting at least 200 ms in GetSWversion. The
             // first non-empty reply ends the loop, so an out-of-range TypID returns false without
             // another try.
             while (counter++ <= 5)
             {
                 
-                Versioncheck = GetSWversion() ? 1 : 0;
-                if (Versioncheck == 1)
+                if (GetSWversion())
                 {
                     if (VerifySWVersionCompatibility("5.0.0")) //check if firmware version needs new approach with syntax on?
                     {

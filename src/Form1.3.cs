@@ -810,8 +810,7 @@ namespace SimpleSerial
                 if (Read().Contains(":"))
                 {
                     serialPort1.ReadTimeout = timeout;
-                    readvalue = readvalue.Replace("\r", "");
-                    return readvalue;
+                    return readvalue.Replace("\r", "");
                 }
             }
 
@@ -858,8 +857,7 @@ namespace SimpleSerial
                     if (Read().Contains(":"))
                     {
                         serialPort1.ReadTimeout = readtimeout;
-                        readvalue = readvalue.Replace("\r", "");
-                        return readvalue;
+                        return readvalue.Replace("\r", "");
                     }
                 }
             }
@@ -905,8 +903,7 @@ namespace SimpleSerial
                     if (Read().Contains(":"))
                     {
                         serialPort1.ReadTimeout = readtimeout;
-                        readvalue = readvalue.Replace("\r", "");
-                        return readvalue;
+                        return readvalue.Replace("\r", "");
                     }
                 }
                 else
@@ -1190,9 +1187,7 @@ namespace SimpleSerial
             return;
         }
 
-        string ss = cb_bt_pwr.SelectedItem.ToString();
-
-        if (ss.Contains("DISABLE"))
+        if (cb_bt_pwr.SelectedItem.ToString().Contains("DISABLE"))
         {
             tb_btname.Enabled = false;
         }
@@ -1213,9 +1208,7 @@ namespace SimpleSerial
             return;
         }
 
-        string ss = FMULAB_bt_pwr.SelectedItem.ToString();
-
-        if (ss.Contains("DISABLE"))
+        if (FMULAB_bt_pwr.SelectedItem.ToString().Contains("DISABLE"))
         {
             FMULAB_bt_name.Enabled = false;
         }

@@ -297,7 +297,6 @@ namespace SimpleSerial
         private void SetUnitType()
         {
             string tempString1 = " ";
-            string tempString2 = " ";
 
             // Unknown entries fall through to pH (TYP 1). With nothing selected, SelectedIndex is
             // -1 and the indexer throws.
@@ -308,25 +307,21 @@ namespace SimpleSerial
                     break;
                 case "LF-1":
                     tempString1 = "4";
-                    tempString2 = "1";
                     // For the LF types the subtype is written before TYP, and a 100 ms pause
                     // follows before the type itself is sent.
-                    SendParameterUpdate("SUBTYP", tempString2);
+                    SendParameterUpdate("SUBTYP", "1");
                     break;
                 case "LF-2":
                     tempString1 = "4";
-                    tempString2 = "2";
-                    SendParameterUpdate("SUBTYP", tempString2);
+                    SendParameterUpdate("SUBTYP", "2");
                     break;
                 case "LF-3":
                     tempString1 = "4";
-                    tempString2 = "3";
-                    SendParameterUpdate("SUBTYP", tempString2);
+                    SendParameterUpdate("SUBTYP", "3");
                     break;
                 case "LF-4":
                     tempString1 = "4";
-                    tempString2 = "4";
-                    SendParameterUpdate("SUBTYP", tempString2);
+                    SendParameterUpdate("SUBTYP", "4");
                     break;
                 case "pH":
                 default:
@@ -1102,8 +1097,7 @@ namespace SimpleSerial
                     if (++i % 2 == 0 && i < tempString.Length)
                         sb.Append('.');
                 }
-                tempString = sb.ToString();
-                unitData.lastWKD = tempString;
+                unitData.lastWKD = sb.ToString();
                 return;
             }
             else

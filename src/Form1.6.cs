@@ -346,8 +346,7 @@ namespace SimpleSerial
             }
             if (negativ == 1)
             {
-                buffer = "-" + total;
-                total = buffer;
+                total = "-" + total;
             }
             return total;
         }
@@ -362,8 +361,7 @@ namespace SimpleSerial
                 return "";
             }
             buffer = buffer.Replace(",", "");
-            buffer = RemoveLeadingZeros(buffer);
-            return buffer;
+            return RemoveLeadingZeros(buffer);
         }
 
         /// <summary>
