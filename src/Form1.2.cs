@@ -102,7 +102,7 @@ namespace SimpleSerial
             finfo.Show();
         }
 
-        int unitType = 1; // use as a trigger to enable or disable functions
+        int unitType = Device_ph; // use as a trigger to enable or disable functions
 
         string logFilePath = "";
         string logFileName = "";
@@ -128,7 +128,7 @@ namespace SimpleSerial
 
         bool DeviceStillAlive = true;
 
-        int TemperaturEinheit = 1; // 1=°C / 2=°F
+        int TemperaturEinheit = FMULAB_T_UNIT_C; // 1=°C / 2=°F
         double[] TempArrayA = new double[100];
         double[] TempArrayB = new double[100];
         double[] TempArrayC = new double[100];
@@ -137,7 +137,7 @@ namespace SimpleSerial
         double[] MeasArrayTEMP = new double[100];
         string[] timestamp = new string[100];
 
-        int unitK_State = 2; //2=8.2 1=8.3
+        int unitK_State = OFF; //2=8.2 1=8.3
         int unitDinputState = 2; //1=A - 2=B (AdB)
         int unitDinputFunction = 1; //0=userdefined; 1=PurgingSystem
         double[] LogArray24h = new double[100];

@@ -64,7 +64,7 @@ namespace SimpleSerial
                     sw.WriteLine("service_timer :" + unitData.ServiceTimer);
                     sw.WriteLine("service_timer_value :" + unitData.ServiceTimerTime);
 
-                    if (CheckOptionFct(3) == 1)
+                    if (CheckOptionFct(OPT_TEMP) == 1)
                     {
                         sw.WriteLine("IO_Toffset :" + unitData.IO_Toffset);
                         sw.WriteLine("IO_TempType :" + unitData.IO_Ttyp);
@@ -75,7 +75,7 @@ namespace SimpleSerial
                         sw.WriteLine("IO_TempAlarm :" + unitData.IO_TAL);
                     }
 
-                    if (CheckOptionFct(1) == 1)
+                    if (CheckOptionFct(OPT_CURRENT_OUT) == 1)
                     {
                         sw.WriteLine("cur_start :" + unitData.ib);
                         sw.WriteLine("cur_end :" + unitData.ie);
@@ -84,12 +84,12 @@ namespace SimpleSerial
                         sw.WriteLine("man_war_ind :" + unitData.WarningCurrentIndicator);
                     }
 
-                    if (CheckOptionFct(2) == 1)
+                    if (CheckOptionFct(OPT_IO) == 1)
                     {
                         sw.WriteLine("IO_DIN :" + unitData.IO_din);
                     }
 
-                    if (CheckOptionFct(4) == 1)
+                    if (CheckOptionFct(OPT_IP) == 1)
                     {
                         sw.WriteLine("lan_ip :" + unitData.lan_ip);
                         sw.WriteLine("lan_gw :" + unitData.lan_gw);
@@ -1479,19 +1479,19 @@ namespace SimpleSerial
 
         if (readvalue.Contains("MODE_AUTO"))
         {
-            unitOpMode = 1;
+            unitOpMode = MODE_AUTO;
         }
         else if (readvalue.Contains("MODE_MAN"))
         {
-            unitOpMode = 2;
+            unitOpMode = MODE_MAN;
         }
         else if (readvalue.Contains("MODE_EDIT"))
         {
-            unitOpMode = 3;
+            unitOpMode = MODE_EDIT;
         }
         else
         {
-            unitOpMode = 0;
+            unitOpMode = MODE_NONE;
         }
 
         taskRunning = false;
@@ -1506,11 +1506,11 @@ namespace SimpleSerial
         string readvalue = " ";
 
         // For code 0 (unknown mode), the mode field keeps its previous text.
-        if (unitOpMode == 1)
+        if (unitOpMode == MODE_AUTO)
             readvalue = "AUTO";
-        else if (unitOpMode == 2)
+        else if (unitOpMode == MODE_MAN)
             readvalue = "MAN";
-        else if (unitOpMode == 3)
+        else if (unitOpMode == MODE_EDIT)
             readvalue = "EDIT";
         else
             return;
@@ -1543,11 +1543,11 @@ namespace SimpleSerial
 
         if (readvalue.Contains("ON"))
         {
-            unitK_State = 1;
+            unitK_State = ON;
         }
         else if (readvalue.Contains("OFF"))
         {
-            unitK_State = 2;
+            unitK_State = OFF;
         }
         else
         {
@@ -1568,9 +1568,9 @@ namespace SimpleSerial
     {
         string readvalue = " ";
 
-        if (unitK_State == 1)
+        if (unitK_State == ON)
             readvalue = "K=ON";
-        else if (unitK_State == 2)
+        else if (unitK_State == OFF)
             readvalue = "K=OFF";
         else
             readvalue = "K= -";
@@ -1655,36 +1655,36 @@ namespace SimpleSerial
         // also contains "CO", so the CO test excludes it.
         if (readvalue.Contains("IO"))
         {
-            OptionID = 2;
+            OptionID = OPTION_IO;
         }
         else if (readvalue.Contains("CO") && !readvalue.Contains("COX"))
         {
-            OptionID = 1;
+            OptionID = OPTION_CO;
         }
         else if (readvalue.Contains("IP"))
         {
-            OptionID = 3;
+            OptionID = OPTION_IP;
         }
         else if (readvalue.Contains("COX"))
         {
-            OptionID = 4;
+            OptionID = OPTION_COX;
         }
         else if (readvalue.Contains("CT"))
         {
-            OptionID = 5;
+            OptionID = OPTION_CT;
         }
         else
         {
-            OptionID = 6;
+            OptionID = OPTION_NONE;
         }
 
         switch (OptionID)
         {
-            case 2: mB_optionID.Text = "IO"; break;
-            case 1: mB_optionID.Text = "CO"; break;
-            case 3: mB_optionID.Text = "IP"; break;
-            case 4: mB_optionID.Text = "COX"; break;
-            case 5: mB_optionID.Text = "CT"; break;
+            case OPTION_IO: mB_optionID.Text = "IO"; break;
+            case OPTION_CO: mB_optionID.Text = "CO"; break;
+            case OPTION_IP: mB_optionID.Text = "IP"; break;
+            case OPTION_COX: mB_optionID.Text = "COX"; break;
+            case OPTION_CT: mB_optionID.Text = "CT"; break;
             default: mB_optionID.Text = " -"; break;
         }
     }
@@ -1698,34 +1698,34 @@ namespace SimpleSerial
         // (temperature I/O) applies to IO, CT and IP. Case 4 (LAN) applies to IP only.
         switch (inOpt)
         {
-            case 1://current output
-                if (OptionID == 2)
+            case OPT_CURRENT_OUT://current output
+                if (OptionID == OPTION_IO)
                     return 1;
-                if (OptionID == 1)
+                if (OptionID == OPTION_CO)
                     return 1;
-                if (OptionID == 5)
-                    return 1;
-                else
-                    return 0;
-
-            case 2:
-                if (OptionID == 2)
+                if (OptionID == OPTION_CT)
                     return 1;
                 else
                     return 0;
 
-            case 3:
-                if (OptionID == 2)
-                    return 1;
-                if (OptionID == 5)
-                    return 1;
-                if (OptionID == 3)
+            case OPT_IO:
+                if (OptionID == OPTION_IO)
                     return 1;
                 else
                     return 0;
 
-            case 4:
-                if (OptionID == 3)
+            case OPT_TEMP:
+                if (OptionID == OPTION_IO)
+                    return 1;
+                if (OptionID == OPTION_CT)
+                    return 1;
+                if (OptionID == OPTION_IP)
+                    return 1;
+                else
+                    return 0;
+
+            case OPT_IP:
+                if (OptionID == OPTION_IP)
                     return 1;
                 else
                     return 0;

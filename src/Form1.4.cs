@@ -50,14 +50,14 @@ namespace SimpleSerial
 
             switch (unitType)
             {
-                case 2:                                                 // REDOX
+                case Device_redox:                                      // REDOX
                     tempString1 = "mV";
                     tempString2 = "%";
                     tempString3 = "%";
                     tempString4 = "mV";
                     break;
 
-                case 3:                                                 // LF
+                case Device_LF:                                         // LF
                     tempString2 = "%";
                     tempString3 = "";
                     tempString4 = "";
@@ -73,11 +73,11 @@ namespace SimpleSerial
                     }
                     break;
 
-                case 4:                                                 // TEMP
+                case Device_Temp:                                       // TEMP
                     tempString1 = "°C";
                     break;
 
-                case 1:                                                 // pH
+                case Device_ph:                                         // pH
                 default:
                     tempString1 = "pH";
                     tempString2 = "mV/pH";
@@ -133,14 +133,14 @@ namespace SimpleSerial
             if (tempString1.Contains("1"))
             {
                 cunittype.Text = cunittype.Items[0].ToString();
-                unitType = 1;
+                unitType = Device_ph;
                 unitData.unittype = cunittype.Text;
                 return;
             }
             if (tempString1.Contains("2"))
             {
                 cunittype.Text = cunittype.Items[1].ToString();
-                unitType = 2;
+                unitType = Device_redox;
                 unitData.unittype = cunittype.Text;
                 return;
             }
@@ -150,7 +150,7 @@ namespace SimpleSerial
             if (tempString1.Contains("3"))
             {
                 cunittype.Text = "TEMP";
-                unitType = 4;
+                unitType = Device_Temp;
                 unitData.unittype = cunittype.Text;
                 return;
             }
@@ -159,7 +159,7 @@ namespace SimpleSerial
                 // GetLFMeasType runs before unitData.unittype is copied, because it sets
                 // cunittype.Text to the LF entry that is stored next.
                 GetLFMeasType();
-                unitType = 3;
+                unitType = Device_LF;
                 unitData.unittype = cunittype.Text;
                 return;
             }
@@ -214,7 +214,7 @@ namespace SimpleSerial
                 string[] tempArray = { "pH", "Redox" };
                 cunittype.Items.AddRange(tempArray);
                 cunittype.Text = cunittype.Items[0].ToString();
-                unitType = 1;
+                unitType = Device_ph;
                 unitData.unittype = cunittype.Text;
                 return;
             }
@@ -223,14 +223,14 @@ namespace SimpleSerial
                 string[] tempArray = { "pH", "Redox" };
                 cunittype.Items.AddRange(tempArray);
                 cunittype.Text = cunittype.Items[1].ToString();
-                unitType = 2;
+                unitType = Device_redox;
                 unitData.unittype = cunittype.Text;
                 return;
             }
             if (tempString1.Contains("3"))
             {
                 cunittype.Text = "TEMP";
-                unitType = 4;
+                unitType = Device_Temp;
                 unitData.unittype = cunittype.Text;
                 return;
             }
@@ -241,7 +241,7 @@ namespace SimpleSerial
                 // The list here holds only the four LF entries, so the OEM variant indexes 0 to 3.
                 // GetLFMeasType would index up to 5 and fail on this list.
                 GetLFMeasTypeOEM();
-                unitType = 3;
+                unitType = Device_LF;
                 unitData.unittype = cunittype.Text;
                 return;
             }
@@ -725,7 +725,7 @@ namespace SimpleSerial
 
             // The sensor on/off setting is written only when option 3 is active; otherwise nothing
             // is sent. An unrecognised entry sends ON.
-            if (CheckOptionFct(3) == 1)
+            if (CheckOptionFct(OPT_TEMP) == 1)
             {
                 if (IO_TONOFF.SelectedItem.ToString().Contains("ON"))
                 {
@@ -775,7 +775,7 @@ namespace SimpleSerial
 
             // With option 3 active the setting comes from IO_Tcomp, otherwise from cB_TempKomp. An
             // entry matching neither AUTO nor MAN sends NONE.
-            if (CheckOptionFct(3) == 1)
+            if (CheckOptionFct(OPT_TEMP) == 1)
             {
                 if (IO_Tcomp.SelectedItem.ToString().Contains("AUTO"))
                 {
@@ -880,7 +880,7 @@ namespace SimpleSerial
             string tempString1 = " ";
             bool setAuto = false;
 
-            if (CheckOptionFct(3) == 1)
+            if (CheckOptionFct(OPT_TEMP) == 1)
             {
                 // PT1000 comes before PT100 here for the same reason as in GetTempType: the longer
                 // name contains the shorter one.
@@ -972,24 +972,24 @@ namespace SimpleSerial
             if (tempString.Contains("C"))
             {
                 FMULAB_TEMP_UNIT.Text = FMULAB_TEMP_UNIT.Items[0].ToString();
-                TemperaturEinheit = 1;
+                TemperaturEinheit = FMULAB_T_UNIT_C;
             }
             else
             if (tempString.Contains("F"))
             {
                 FMULAB_TEMP_UNIT.Text = FMULAB_TEMP_UNIT.Items[1].ToString();
-                TemperaturEinheit = 2;
+                TemperaturEinheit = FMULAB_T_UNIT_F;
             }
             else
             if (tempString.Contains("K"))
             {
                 FMULAB_TEMP_UNIT.Text = FMULAB_TEMP_UNIT.Items[2].ToString();
-                TemperaturEinheit = 3;
+                TemperaturEinheit = FMULAB_T_UNIT_K;
             }
             else
             {
                 FMULAB_TEMP_UNIT.Text = "error";
-                TemperaturEinheit = 3;
+                TemperaturEinheit = FMULAB_T_UNIT_K;
             }
 
             label102.Text = GetTemperaturUnit();
@@ -1028,9 +1028,9 @@ namespace SimpleSerial
         {
             switch (TemperaturEinheit)
             {
-                case 1:
+                case FMULAB_T_UNIT_C:
                     return "°C";
-                case 2:
+                case FMULAB_T_UNIT_F:
                     return "°F";
                 default:
                     return "K";
@@ -1509,7 +1509,7 @@ namespace SimpleSerial
         {
             // Option 4 controls the network group. LAN address, gateway and netmask are read only
             // when it is active.
-            if(CheckOptionFct(4)==1)
+            if(CheckOptionFct(OPT_IP)==1)
             {
                 unitData.lan_ip = SendCmd("pg LANIP");
                 unitData.lan_gw = SendCmd("pg LANGW");

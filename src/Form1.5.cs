@@ -737,7 +737,7 @@ namespace SimpleSerial
             }
             // The temperature I/O values are only cached when option function 3 is present or the
             // unit is TypID 59. For other units these names are ignored.
-            if (CheckOptionFct(3) == 1 || TypID == 59)
+            if (CheckOptionFct(OPT_TEMP) == 1 || TypID == 59)
             {
                     switch (index)
                 {
@@ -774,7 +774,7 @@ namespace SimpleSerial
             tb_cal2.Text = unitData.cal2;
 
             tb_temp.Text = unitData.temp;
-            if (CheckOptionFct(3) == 1)
+            if (CheckOptionFct(OPT_TEMP) == 1)
             {
                 rtb_botleft.Text = unitData.temp + "°C";
             }
@@ -892,7 +892,7 @@ namespace SimpleSerial
                 FMULABserviceTime.Text = unitData.ServiceTimerTime;
             }
 
-            if(CheckOptionFct(3) == 1)
+            if(CheckOptionFct(OPT_TEMP) == 1)
             {
                 IO_Toffset.Text = unitData.IO_Toffset;
                 IO_TLVL.Text = unitData.IO_TLVL;
@@ -1126,7 +1126,7 @@ namespace SimpleSerial
 
             
 
-            if(CheckOptionFct(4) == 1)
+            if(CheckOptionFct(OPT_IP) == 1)
             {
                 if (String.Compare(tb_lan_ip.Text, unitData.lan_ip, false) != 0)
                 {
@@ -1150,7 +1150,7 @@ namespace SimpleSerial
                 progress_readbuffer.Value -= 1;
             }
 
-            if (CheckOptionFct(3) == 1)
+            if (CheckOptionFct(OPT_TEMP) == 1)
             {
                 if (String.Compare(IO_TLVLdir.Text, unitData.IO_TLVLdir, false) != 0)
                 {
@@ -1200,7 +1200,7 @@ namespace SimpleSerial
                 }
             }
 
-            if (CheckOptionFct(2) == 1)
+            if (CheckOptionFct(OPT_IO) == 1)
             {
                 if (String.Compare(IO_din.Text, unitData.IO_din, false) != 0)
                 {
@@ -1210,7 +1210,7 @@ namespace SimpleSerial
                 }
             }
 
-            if (CheckOptionFct(1) == 1)
+            if (CheckOptionFct(OPT_CURRENT_OUT) == 1)
             {
 
 
@@ -1342,7 +1342,7 @@ namespace SimpleSerial
             progress_readbuffer.Value -= 1;
 
 
-            if (CheckOptionFct(4) == 1)
+            if (CheckOptionFct(OPT_IP) == 1)
             {
                 if (String.Compare(tb_lan_ip.Text, unitData.lan_ip, false) != 0)
                 {

@@ -23,16 +23,16 @@ namespace SimpleSerial
             // to 2/0.
             switch (unitType)
             {
-                case 1:
+                case Device_ph:
                 default:
                     decpoint_para = 2;
                     decpoint_width = 2;
                     break;
-                case 2:
+                case Device_redox:
                     decpoint_para = 0;
                     decpoint_width = 0;
                     break;
-                case 3:
+                case Device_LF:
                     switch (subUnitType)
                     {
                         case 1:
@@ -54,7 +54,7 @@ namespace SimpleSerial
                             break;
                     }
                     break;
-                case 4:
+                case Device_Temp:
                     decpoint_para = 1;
                     decpoint_width = 1;
                     break;
@@ -67,17 +67,17 @@ namespace SimpleSerial
             unitData.ib = AddDecPoint(unitData.ib, decpoint_para);
             unitData.ie = AddDecPoint(unitData.ie, decpoint_para);
             // Temperature gets one decimal on every unit type except 2.
-            if (unitType != 2)
+            if (unitType != Device_redox)
             {
                 unitData.temp = AddDecPoint(unitData.temp, 1);
             }
-            if (unitType == 3)
+            if (unitType == Device_LF)
             {
                 unitData.tc = AddDecPoint(unitData.tc, 1);
             }
             // Type 3 formats only the G limits. Its minima always get a leading "-" here, even if
             // one is already present.
-            if (unitType == 3)
+            if (unitType == Device_LF)
             {
                 unitData.warGmax = AddDecPoint(unitData.warGmax, decpoint_width);
                 unitData.warGmin = AddDecPoint(unitData.warGmin, decpoint_width);
@@ -144,7 +144,7 @@ namespace SimpleSerial
                 unitData.cal1_orp = AddDecPoint(unitData.cal1_orp, 0);
                 unitData.cal2_orp = AddDecPoint(unitData.cal2_orp, 0);
             }
-            if (CheckOptionFct(3) == 1)
+            if (CheckOptionFct(OPT_TEMP) == 1)
             {
                 //Probe Temperature Offset, already formatted above on type 59
                 if (TypID != 59)
@@ -170,11 +170,11 @@ namespace SimpleSerial
             unitData.cal2_orp = RemoveDecPoint(unitData.cal2_orp);
             unitData.ib = RemoveDecPoint(unitData.ib);
             unitData.ie = RemoveDecPoint(unitData.ie);
-            if (unitType != 2)
+            if (unitType != Device_redox)
             {
                 unitData.temp = RemoveDecPoint(unitData.temp);
             }
-            if (unitType == 3)
+            if (unitType == Device_LF)
             {
                 unitData.tc = RemoveDecPoint(unitData.tc);
             }
@@ -210,7 +210,7 @@ namespace SimpleSerial
             unitData.errOmaxR = RemoveDecPoint(unitData.errOmaxR);
             //Probe Temperature Offset, which type 59 formats with or without the option
             unitData.IO_Toffset = RemoveDecPoint(unitData.IO_Toffset);
-            if (CheckOptionFct(3) == 1)
+            if (CheckOptionFct(OPT_TEMP) == 1)
             {
                 //Level by temp value
                 unitData.IO_TLVL = RemoveDecPoint(unitData.IO_TLVL);
@@ -463,16 +463,16 @@ namespace SimpleSerial
             int decpoint_width = 1;
             switch (unitType)
             {
-                case 1:
+                case Device_ph:
                 default:
                     decpoint_para = 2;
                     decpoint_width = 2;
                     break;
-                case 2:
+                case Device_redox:
                     decpoint_para = 0;
                     decpoint_width = 0;
                     break;
-                case 3:
+                case Device_LF:
                     switch (subUnitType)
                     {
                         case 1:
@@ -494,7 +494,7 @@ namespace SimpleSerial
                             break;
                     }
                     break;
-                case 4:
+                case Device_Temp:
                     decpoint_para = 1;
                     decpoint_width = 1;
                     break;
@@ -601,7 +601,7 @@ namespace SimpleSerial
                 return;
             }
             // Operation modes 0, 1 and 3 are refused; any other mode is accepted.
-            if (unitOpMode == 1 || unitOpMode == 0 || unitOpMode == 3)
+            if (unitOpMode == MODE_AUTO || unitOpMode == MODE_NONE || unitOpMode == MODE_EDIT)
             {
                 MessageBox.Show("FMU operation mode must be MANUEL Mode.", "INFO", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
@@ -636,7 +636,7 @@ namespace SimpleSerial
             {
                 rtb_mode.Location = new System.Drawing.Point(228, 289);
 
-                if (CheckOptionFct(2) == 1)
+                if (CheckOptionFct(OPT_IO) == 1)
                 {
                     rtb_botright.Visible = false;
                 }
@@ -654,7 +654,7 @@ namespace SimpleSerial
                 {
                     rtb_mode.Location = new System.Drawing.Point(228, 289);
 
-                    if (CheckOptionFct(2) == 1)
+                    if (CheckOptionFct(OPT_IO) == 1)
                     {
                         rtb_botright.Visible = false;
                     }
@@ -670,7 +670,7 @@ namespace SimpleSerial
                 {
                     rtb_mode.Location = new System.Drawing.Point(228, 183);
 
-                    if (CheckOptionFct(2) == 1)
+                    if (CheckOptionFct(OPT_IO) == 1)
                     {
                         rtb_botright.Visible = false;
                     }

@@ -980,9 +980,9 @@ namespace SimpleSerial
             ErrorAnalyzer();
             // This is the same option test that gates GetTemperatur in MeasTimerAsync, so the
             // temperature display changes only when a value was read.
-            if(CheckOptionFct(3)==1)
+            if(CheckOptionFct(OPT_TEMP)==1)
                 UpdateTemperatur();
-            if (CheckOptionFct(2) == 1)
+            if (CheckOptionFct(OPT_IO) == 1)
                 UpdateDinput();
             MeasOngoing = false;
             
@@ -1024,7 +1024,7 @@ namespace SimpleSerial
                         if (SystemSerialUnlock == 1) { CloseMeasTask(); return; }
                         if (!taskRunning)
                         {
-                            if (CheckOptionFct(3) == 1)
+                            if (CheckOptionFct(OPT_TEMP) == 1)
                             {
                                 await System.Threading.Tasks.Task.Run(() => GetTemperatur());
                             }
@@ -1078,13 +1078,13 @@ namespace SimpleSerial
             // Any unitType other than 1 to 3 shows the reply without a unit.
             switch (unitType)
             {
-                case 2://orp
+                case Device_redox://orp
                     measvalue += " mV ";
                     break;
-                case 1://ph
+                case Device_ph://ph
                     measvalue = "pH " + measvalue + " ";
                     break;
-                case 3://kon
+                case Device_LF://kon
                     // subUnitType 1 and 2 use µS, and every other value uses mS.
                     switch (subUnitType)
                     {
@@ -1110,46 +1110,46 @@ namespace SimpleSerial
                 // Channels 6, 7 and 8 stand for cB_measA, cB_measB and cB_measC, the same
                 // numbering chartsetup uses. A box whose item matches none of the three returns 0
                 // through the break.
-                case 6:
+                case channelA:
                     if (cB_measA.SelectedItem.ToString().Contains("PH"))
                     {
-                        return 3;
+                        return PH;
                     }
                     else if (cB_measA.SelectedItem.ToString().Contains("ORP"))
                     {
-                        return 4;
+                        return ORP;
                     }
                     else if (cB_measA.SelectedItem.ToString().Contains("TEMP"))
                     {
-                        return 5;
+                        return TEMP;
                     }
                     break;
-                case 7:
+                case channelB:
                     if (cB_measB.SelectedItem.ToString().Contains("PH"))
                     {
-                        return 3;
+                        return PH;
                     }
                     else if (cB_measB.SelectedItem.ToString().Contains("ORP"))
                     {
-                        return 4;
+                        return ORP;
                     }
                     else if (cB_measB.SelectedItem.ToString().Contains("TEMP"))
                     {
-                        return 5;
+                        return TEMP;
                     }
                     break;
-                case 8:
+                case channelC:
                     if (cB_measC.SelectedItem.ToString().Contains("PH"))
                     {
-                        return 3;
+                        return PH;
                     }
                     else if (cB_measC.SelectedItem.ToString().Contains("ORP"))
                     {
-                        return 4;
+                        return ORP;
                     }
                     else if (cB_measC.SelectedItem.ToString().Contains("TEMP"))
                     {
-                        return 5;
+                        return TEMP;
                     }
                     break;
                 default:
@@ -1166,13 +1166,13 @@ namespace SimpleSerial
             {
                 switch (chartchannel)
                 {
-                    case 6:
+                    case channelA:
                         MeasChart.Visible = true;
                         break;
-                    case 7:
+                    case channelB:
                         MeasChart2.Visible = true;
                         break;
-                    case 8:
+                    case channelC:
                         MeasChart3.Visible = true;
                         break;
                     default:
@@ -1184,13 +1184,13 @@ namespace SimpleSerial
                 {
                     switch (chartchannel)
                     {
-                        case 6:
+                        case channelA:
                             MeasChart.Visible = false;
                             break;
-                        case 7:
+                        case channelB:
                             MeasChart2.Visible = false;
                             break;
-                        case 8:
+                        case channelC:
                             MeasChart3.Visible = false;
                             break;
                         default:

@@ -81,19 +81,19 @@ namespace SimpleSerial
             if (cB_measA.SelectedItem.ToString().Contains("PH") == true)
             {
                 bMeasPh = true;
-                tempChartSelection = 1;
+                tempChartSelection = Device_ph;
                 MeasChart.Visible = true;
             }
             else if (cB_measA.SelectedItem.ToString().Contains("ORP") == true)
             {
                 bMeasOrp = true;
-                tempChartSelection = 2;
+                tempChartSelection = Device_redox;
                 MeasChart.Visible = true;
             }
             else if (cB_measA.SelectedItem.ToString().Contains("TEMP") == true)
             {
                 bMeasTemp = true;
-                tempChartSelection = 4;
+                tempChartSelection = Device_Temp;
                 MeasChart.Visible = true;
             }
             else
@@ -105,19 +105,19 @@ namespace SimpleSerial
             if (cB_measB.SelectedItem.ToString().Contains("PH"))
             {
                 bMeasPh = true;
-                tempGraph2Selection = 1;
+                tempGraph2Selection = Device_ph;
                 MeasChart2.Visible = true;
             }
             else if (cB_measB.SelectedItem.ToString().Contains("ORP") == true)
             {
                 bMeasOrp = true;
-                tempGraph2Selection = 2;
+                tempGraph2Selection = Device_redox;
                 MeasChart2.Visible = true;
             }
             else if (cB_measB.SelectedItem.ToString().Contains("TEMP") == true)
             {
                 bMeasTemp = true;
-                tempGraph2Selection = 4;
+                tempGraph2Selection = Device_Temp;
                 MeasChart2.Visible = true;
             }
             else
@@ -129,19 +129,19 @@ namespace SimpleSerial
             if (cB_measC.SelectedItem.ToString().Contains("PH"))
             {
                 bMeasPh = true;
-                tempGraph3Selection = 1;
+                tempGraph3Selection = Device_ph;
                 MeasChart3.Visible = true;
             }
             else if (cB_measC.SelectedItem.ToString().Contains("ORP") == true)
             {
                 bMeasOrp = true;
-                tempGraph3Selection = 2;
+                tempGraph3Selection = Device_redox;
                 MeasChart3.Visible = true;
             }
             else if (cB_measC.SelectedItem.ToString().Contains("TEMP") == true)
             {
                 bMeasTemp = true;
-                tempGraph3Selection = 4;
+                tempGraph3Selection = Device_Temp;
                 MeasChart3.Visible = true;
             }
             else
@@ -230,22 +230,22 @@ namespace SimpleSerial
             //A
             switch (tempChartSelection)
             {
-                case 1://ph
+                case Device_ph://ph
                     tb_meas.Text = measDisplay1String;
                     meas_A_Value = meas_ph_Value;
                     meas_A_Einheit = "pH";
                     break;
-                case 2://orp
+                case Device_redox://orp
                     tb_meas.Text = measDisplay2String;
                     meas_A_Value = meas_orp_Value;
                     meas_A_Einheit = "mV";
                     break;
-                case 4://temp
+                case Device_Temp://temp
                     tb_meas.Text = measDisplay3String;
                     meas_A_Value = meas_temp_Value;
                     meas_A_Einheit = GetTemperaturUnit();
                     break;
-                case 3://gap
+                case Device_LF://gap
                 default:
                     tb_meas.Text = "";
                     break;
@@ -253,22 +253,22 @@ namespace SimpleSerial
             //B
             switch (tempGraph2Selection)
             {
-                case 1://ph
+                case Device_ph://ph
                     tb_measB.Text = measDisplay1String;
                     meas_B_Value = meas_ph_Value;
                     meas_B_Einheit = "pH";
                     break;
-                case 2://orp
+                case Device_redox://orp
                     tb_measB.Text = measDisplay2String;
                     meas_B_Value = meas_orp_Value;
                     meas_B_Einheit = "mV";
                     break;
-                case 4://temp
+                case Device_Temp://temp
                     tb_measB.Text = measDisplay3String;
                     meas_B_Value = meas_temp_Value;
                     meas_B_Einheit = GetTemperaturUnit();
                     break;
-                case 3://gap
+                case Device_LF://gap
                 default:
                     tb_measB.Text = "";
                     break;
@@ -276,22 +276,22 @@ namespace SimpleSerial
             //C
             switch (tempGraph3Selection)
             {
-                case 1://ph
+                case Device_ph://ph
                     tb_measC.Text = measDisplay1String;
                     meas_C_Value = meas_ph_Value;
                     meas_C_Einheit = "pH";
                     break;
-                case 2://orp
+                case Device_redox://orp
                     tb_measC.Text = measDisplay2String;
                     meas_C_Value = meas_orp_Value;
                     meas_C_Einheit = "mV";
                     break;
-                case 4://temp
+                case Device_Temp://temp
                     tb_measC.Text = measDisplay3String;
                     meas_C_Value = meas_temp_Value;
                     meas_C_Einheit = GetTemperaturUnit();
                     break;
-                case 3://gap
+                case Device_LF://gap
                 default:
                     tb_measC.Text = "";
                     break;

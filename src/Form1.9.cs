@@ -69,14 +69,14 @@ namespace SimpleSerial
                     }
 
                     //convert and add new value to array
-                    if (unitType == 1)
+                    if (unitType == Device_ph)
                     {
                         // The first stored reading goes to index 95 and the 96th to index 0, so
                         // the array fills from the end. The chart points are appended in read
                         // order.
                         LogArray24h[maxValue - i] = (double.Parse(value)) / 100;
                     }
-                    else if (unitType == 2)
+                    else if (unitType == Device_redox)
                     {
                         LogArray24h[maxValue - i] = (double.Parse(value));
                     }

@@ -26,10 +26,6 @@ namespace SimpleSerial
         const int MODE_AUTO = 1;
         const int MODE_MAN = 2;
         const int MODE_EDIT = 3;
-        /// <summary>
-        /// unitOpMode is initialised with a literal 0, not with MODE_NONE, so this constant has to
-        /// stay 0 for that default to mean no mode.
-        /// </summary>
         const int MODE_NONE = 0;
         //config adapter auswahl
         const int ADAPTER_NONE = 0;
@@ -211,12 +207,8 @@ namespace SimpleSerial
         int subUnitType = 0; // FMULAB --> FMULAB_PH, FMULAB_ORP, FMULAB_RH, FMULAB_TEMP
         bool unitNeedReset = false; // FMULAB -->  POR
         bool downloadHappened = false; // FMULAB -->  POR
-        int unitOpMode = 0; // edit mode NONE
-        /// <summary>
-        /// The literal 0 stands for ADAPTER_NONE, and the two only agree while that constant stays
-        /// 0.
-        /// </summary>
-        int adapterType = 0; // Adapter NONE
+        int unitOpMode = MODE_NONE; // edit mode NONE
+        int adapterType = ADAPTER_NONE; // Adapter NONE
         bool bt_hw_option_availabe = false;
         /// <summary>
         /// Has no initialiser, so as a class field it starts false, the same as the explicitly

@@ -88,17 +88,17 @@ namespace SimpleSerial
 							tabControl1.TabPages.Insert(6, tabPage6); // Misc
 							// OptionID 2/5 and 3 are exclusive values, so at most one of these
 							// inserts runs and the IO tab appears once.
-							if ((OptionID == 2) || (OptionID == 5))
+							if ((OptionID == OPTION_IO) || (OptionID == OPTION_CT))
 								tabControl1.TabPages.Insert(7, tabPage9);// IO
-							if (OptionID == 3)
+							if (OptionID == OPTION_IP)
 								tabControl1.TabPages.Insert(7, tabPage9);// IO
 						}
 						else
 						{
 							tabControl1.TabPages.Insert(5, tabPage6); // Misc
-							if ((OptionID == 2) || (OptionID == 5))
+							if ((OptionID == OPTION_IO) || (OptionID == OPTION_CT))
 								tabControl1.TabPages.Insert(6, tabPage9);// IO
-							if (OptionID == 3)
+							if (OptionID == OPTION_IP)
 								tabControl1.TabPages.Insert(6, tabPage9);// IO
 						}
 						tabsEnabled = true;
@@ -124,7 +124,7 @@ namespace SimpleSerial
 						if (TypID == 55)
 						{
 							tabControl1.TabPages.Insert(4, tabPage6); // Misc
-							if ((OptionID == 2) || (OptionID == 5))
+							if ((OptionID == OPTION_IO) || (OptionID == OPTION_CT))
 								tabControl1.TabPages.Insert(5, tabPage9);// IO
 							cunittype.Enabled = false;
 						}
@@ -138,17 +138,17 @@ namespace SimpleSerial
 						{
 							tabControl1.TabPages.Insert(4, tabPage11); // PVGRA
 							tabControl1.TabPages.Insert(5, tabPage6); // Misc
-							if ((OptionID == 2) || (OptionID == 5))
+							if ((OptionID == OPTION_IO) || (OptionID == OPTION_CT))
 								tabControl1.TabPages.Insert(6, tabPage9);// IO
-							if (OptionID == 3)
+							if (OptionID == OPTION_IP)
 								tabControl1.TabPages.Insert(6, tabPage9);// IO
 						}
 						else
 						{
 							tabControl1.TabPages.Insert(4, tabPage6); // Misc
-							if ((OptionID == 2) || (OptionID == 5))
+							if ((OptionID == OPTION_IO) || (OptionID == OPTION_CT))
 								tabControl1.TabPages.Insert(5, tabPage9);// IO
-							if (OptionID == 3)
+							if (OptionID == OPTION_IP)
 								tabControl1.TabPages.Insert(5, tabPage9);// IO
 						}
 						tabsEnabled = true;
@@ -175,7 +175,7 @@ namespace SimpleSerial
 						if (TypID == 55)
 						{
 							tabControl1.TabPages.Insert(2, tabPage6); // Misc
-							if ((OptionID == 2) || (OptionID == 5))
+							if ((OptionID == OPTION_IO) || (OptionID == OPTION_CT))
 								tabControl1.TabPages.Insert(3, tabPage9);// IO
 							cunittype.Enabled = false;
 							tb_tc.Visible = false;      label_T_C.Visible = false;
@@ -201,17 +201,17 @@ namespace SimpleSerial
 						{
 							tabControl1.TabPages.Insert(3, tabPage11); // PVGRA
 							tabControl1.TabPages.Insert(4, tabPage6); // Misc
-							if ((OptionID == 2) || (OptionID == 5))
+							if ((OptionID == OPTION_IO) || (OptionID == OPTION_CT))
 								tabControl1.TabPages.Insert(5, tabPage9);// IO
-							if (OptionID == 3)
+							if (OptionID == OPTION_IP)
 								tabControl1.TabPages.Insert(5, tabPage9);// IO
 						}
 						else
 						{
 							tabControl1.TabPages.Insert(3, tabPage6); // Misc
-							if ((OptionID == 2) || (OptionID == 5))
+							if ((OptionID == OPTION_IO) || (OptionID == OPTION_CT))
 								tabControl1.TabPages.Insert(4, tabPage9);// IO
-							if (OptionID == 3)
+							if (OptionID == OPTION_IP)
 								tabControl1.TabPages.Insert(4, tabPage9);// IO
 						}
 						}
@@ -240,7 +240,7 @@ namespace SimpleSerial
 						if (TypID == 55)
 						{
 							tabControl1.TabPages.Insert(2, tabPage6); // Misc
-							if ((OptionID == 2) || (OptionID == 5))
+							if ((OptionID == OPTION_IO) || (OptionID == OPTION_CT))
 								tabControl1.TabPages.Insert(3, tabPage9);// IO
 							cunittype.Enabled = false;
 							tb_tc.Visible = false;      label_T_C.Visible = false;
@@ -266,17 +266,17 @@ namespace SimpleSerial
 							{
 								tabControl1.TabPages.Insert(3, tabPage11); // PVGRA
 								tabControl1.TabPages.Insert(4, tabPage6); // Misc
-								if ((OptionID == 2) || (OptionID == 5))
+								if ((OptionID == OPTION_IO) || (OptionID == OPTION_CT))
 									tabControl1.TabPages.Insert(5, tabPage9);// IO
-								if (OptionID == 3)
+								if (OptionID == OPTION_IP)
 									tabControl1.TabPages.Insert(5, tabPage9);// IO
 							}
 							else
 							{
 								tabControl1.TabPages.Insert(3, tabPage6); // Misc
-								if ((OptionID == 2) || (OptionID == 5))
+								if ((OptionID == OPTION_IO) || (OptionID == OPTION_CT))
 									tabControl1.TabPages.Insert(4, tabPage9);// IO
-								if (OptionID == 3)
+								if (OptionID == OPTION_IP)
 									tabControl1.TabPages.Insert(4, tabPage9);// IO
 							}
 						}
@@ -293,13 +293,13 @@ namespace SimpleSerial
 			// IO group boxes hidden, as set at the top.
 			switch (OptionID)
 			{
-				case 2:
+				case OPTION_IO:
 					Download_data_OPTION_IO(); // GPIO
 					break;
-				case 5:
+				case OPTION_CT:
 					Download_data_OPTION_IO(); // GPIO 
 					break;
-				case 3:
+				case OPTION_IP:
 					Download_data_OPTION_IO(); // Temp.
 					break;
 			}
@@ -353,7 +353,7 @@ namespace SimpleSerial
 			// The same two fields hold gradient/offset for pH and ORP but actual/aging
 			// conductivity for LF. The label texts switch so the shared fields display with the
 			// right meaning.
-			if (unitType == 1) // ph
+			if (unitType == Device_ph) // ph
 			{
 				// Control
 				label32.Text = "Gradient";
@@ -363,7 +363,7 @@ namespace SimpleSerial
 				unitData.grad_akt = SendCmd("pg grad_akt"); progress_readbuffer.Value--;
 				unitData.offset_akt = SendCmd("pg offset_akt"); progress_readbuffer.Value--;
 			}
-			else if (unitType == 2) // orp
+			else if (unitType == Device_redox) // orp
 			{
 				// Control
 				label32.Text = "Gradient";
@@ -386,7 +386,7 @@ namespace SimpleSerial
 
 			// ORP units have no temperature reading. The temperature value keeps whatever it held
 			// before, and its display is hidden instead.
-			if (unitType != 2)
+			if (unitType != Device_redox)
 			{
 				unitData.temp = SendCmd("pg temp"); progress_readbuffer.Value--;
 			}
@@ -405,7 +405,7 @@ namespace SimpleSerial
 			unitData.errGmin = SendCmd("pg GMINE"); progress_readbuffer.Value--;
 			// LF units have a temperature coefficient but no offset limits. The offset limit
 			// fields keep their previous values and their boxes are hidden.
-			if (unitType == 3) // LF
+			if (unitType == Device_LF) // LF
 			{
 				unitData.tc = SendCmd("pg tc"); progress_readbuffer.Value--;
 				// Control
@@ -447,7 +447,7 @@ namespace SimpleSerial
 
 			// Current output settings are read only when option function 1 is present. Otherwise
 			// the whole current output group is hidden.
-			if (CheckOptionFct(1) == 1)
+			if (CheckOptionFct(OPT_CURRENT_OUT) == 1)
 			{
 				// Control
 				gb_co.Visible = true;
@@ -658,7 +658,7 @@ namespace SimpleSerial
 		private void Download_data_OPTION_IO()
 		{
 			#region gpio
-			if (CheckOptionFct(3) == 1) // alarm data
+			if (CheckOptionFct(OPT_TEMP) == 1) // alarm data
 			{
 				// This read and the getters up to the level reads do not decrement the progress
 				// bar.
@@ -675,13 +675,13 @@ namespace SimpleSerial
 				
 				// ORP has no temperature compensation, so its control is hidden. LF and pH share
 				// it under different labels.
-				if (unitType == 2)  // ORP
+				if (unitType == Device_redox)  // ORP
 				{
 					// Control
 					label138.Visible = false;
 					IO_Tcomp.Visible = false;
 				}
-				else if (unitType == 3) // LF
+				else if (unitType == Device_LF) // LF
 				{
 					// Control
 					label138.Text = "LF Temp Compensation";
@@ -697,7 +697,7 @@ namespace SimpleSerial
 				}
 			}
 
-			if (CheckOptionFct(2) == 1) // Digital Input
+			if (CheckOptionFct(OPT_IO) == 1) // Digital Input
 			{
 				GetDigitalInputFunktion();
 				// Control
@@ -734,9 +734,9 @@ namespace SimpleSerial
 
 			// Upload is refused in modes 0, 1 and 3. Only the remaining modes accept parameter
 			// writes from here.
-			if ((unitOpMode == 1) ||
-				(unitOpMode == 0) ||
-                (unitOpMode == 3)) // TEST or CONFIG new PROD
+			if ((unitOpMode == MODE_AUTO) ||
+				(unitOpMode == MODE_NONE) ||
+                (unitOpMode == MODE_EDIT)) // TEST or CONFIG new PROD
 			{
 				MessageBox.Show("FMU operation mode must be MANUEL Mode.", "INFO", MessageBoxButtons.OK, MessageBoxIcon.Information);// Icon.Information
 				return;
